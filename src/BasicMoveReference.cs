@@ -1,0 +1,63 @@
+using UnityEngine;
+
+public enum BasicMoveReference
+{
+    /// <summary>
+    /// Values follow declaration order, Idle = 0 to HitChoke = 52. Inserting anywhere but the end
+    /// shifts every later number, which changes what Unity reads back from fields it serialized as
+    /// integers.
+    /// </summary>
+    Idle,
+    MoveForward,
+    MoveBack,
+    Crouching,
+    TakeOff,
+    JumpStraight,
+    JumpBack,
+    JumpForward,
+    FallStraight,
+    FallBack,
+    FallForward,
+    Landing,
+    BlockingHighPose,
+    BlockingHighHit,
+    BlockingLowHit,
+    BlockingCrouchingPose,
+    BlockingCrouchingHit,
+    BlockingAirPose,
+    BlockingAirHit,
+    ParryHigh,
+    ParryLow,
+    ParryCrouching,
+    ParryAir,
+    HitStandingHigh,
+    HitStandingLow,
+    HitStandingCrouching,
+    HitAirJuggle,
+    HitKnockBack,
+    HitStandingHighKnockdown,
+    HitStandingMidKnockdown,
+    HitSweep,
+    HitCrumple,
+    StageGroundBounce,
+    StageStandingWallBounce,
+    StageStandingWallBounceKnockdown,
+    StageAirWallBounce,
+    FallDownDefault,
+    FallDownFromAirJuggle,
+    FallDownFromGroundBounce,
+    AirRecovery,
+    StandUpDefault,
+    StandUpFromAirJuggle,
+    StandUpFromKnockBack,
+    StandUpFromStandingHighHit,
+    StandUpFromStandingMidHit,
+    StandUpFromSweep,
+    StandUpFromCrumple,
+    StandUpFromStandingWallBounce,
+    StandUpFromAirWallBounce,
+    StandUpFromGroundBounce,
+    HitSpinKnockdown,
+    StandUpFromSpinKnockdown,
+    HitChoke
+}

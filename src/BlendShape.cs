@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Xml.Serialization;
+using System;
+using Photon;
+
+/// <summary>
+/// Pairs a blend-shape index with a weight. The empty constructor lets XML serialization create
+/// instances.
+/// </summary>
+[Serializable]
+public class BlendShape
+{
+	public int blendShapeId;
+	public float weightValue;
+
+	public BlendShape()
+	{
+
+	}
+
+	public BlendShape(int _blendID,float _wValue)
+	{
+		blendShapeId = _blendID;
+		weightValue = _wValue;
+	}
+}
