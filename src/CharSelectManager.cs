@@ -145,7 +145,7 @@ public class CharSelectManager : NavegationManager
 
 			storyCharSelectMenuGO.SetActive(true);
 		}
-		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_IA || Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_IA || Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			charSelectMenuGO.SetActive(true);
 			Fire_CharPreviewEnter(0, navigationIndex[0]);
@@ -378,7 +378,7 @@ public class CharSelectManager : NavegationManager
 				player2Entered = false;
 			}
 		}
-		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			if (gutsPlayerManager.hasPlayer01 && !player1Entered) 
 			{
@@ -463,7 +463,7 @@ public class CharSelectManager : NavegationManager
 				NavigateFromNetworking(0, 0, false, true);
 			}
 		}
-		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			if (gutsPlayerManager.hasPlayer01 && P1UIState == UIState.CharacterSelect) 
 			{
@@ -531,7 +531,7 @@ public class CharSelectManager : NavegationManager
 				}
 			}
 		}
-		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_IA || Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_IA || Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			if (P1UIState == UIState.CharacterSelect)
 			{
@@ -702,7 +702,7 @@ public class CharSelectManager : NavegationManager
 				readyTimer = readyTimerMax;
 			}
 		}
-		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (FlowControl.Instance.gameMode == GameModeType.SinglePlayer_IA || FlowControl.Instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			if (isReadyP1 && isReadyP2 && P1UIState == UIState.CharacterSelect) 
 			{
@@ -756,7 +756,7 @@ public class CharSelectManager : NavegationManager
 		{
 			Invoke("BeginStoryMode", 1.3f);
 		}
-		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Training)
+		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			Invoke("GoToStageSelect", 1.3f);
 		}

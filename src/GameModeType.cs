@@ -12,5 +12,6 @@ public enum GameModeType
     SinglePlayer_StoryMode,
     Multiplayer_LocalVersus,
     Multiplayer_OnlineNormal,
-    Multiplayer_OnlineRanked
+    Multiplayer_OnlineRanked,
+    None
 };

@@ -322,8 +322,7 @@ public class MainMenuManager : NavegationManager
     }
 
     /// <summary>
-    /// Maps an entry to a localisation id. Kinds not listed send an empty id, and Tutorial and
-    /// AdvancedTutorial share one id.
+    /// Maps an entry to a localisation id. Kinds not listed send an empty id.
     /// </summary>
     void SetDescriptions(MainMenuSelectables _desc)
     {
@@ -368,7 +367,7 @@ public class MainMenuManager : NavegationManager
                 selDesc = "subt_wishlist";
                 break;
             case MainMenuSelectables.AdvancedTutorial:
-                selDesc = "subt_tuto";
+                selDesc = "subt_advtutorial";
                 break;
             case MainMenuSelectables.FreeTraining:
                 selDesc = "subt_freetraining";

@@ -282,7 +282,7 @@ public class UI_MenuManager : MonoBehaviour
 		{
 			stageSelectTitle.text = lang.UIGetRow("btn_story")._TEXT;
 		}
-		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.Training)
+		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			stageSelectTitle.text = lang.UIGetRow("btn_freetraining")._TEXT;
 		}
@@ -337,7 +337,7 @@ public class UI_MenuManager : MonoBehaviour
 			charStoryModeSelectTitle.text = lang.UIGetRow("btn_story")._TEXT;
 			charSelectTitle.text = lang.UIGetRow("btn_story")._TEXT;
 		}
-		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.Training)
+		else if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
 		{
 			charStoryModeSelectTitle.text = lang.UIGetRow("btn_freetraining")._TEXT;
 			charSelectTitle.text = lang.UIGetRow("btn_freetraining")._TEXT;

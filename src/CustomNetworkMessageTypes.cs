@@ -1,0 +1,5 @@
+public enum CustomNetworkMessageTypes
+{
+    CharSelect,
+    CharChoose
+};

@@ -1,0 +1,9 @@
+public enum Languages
+{
+    English,
+    Portuguese,
+    Spanish,
+    Russian,
+    Polish,
+    Chinese
+};

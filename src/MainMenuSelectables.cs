@@ -1,0 +1,25 @@
+public enum MainMenuSelectables
+{
+    SinglePlayer,
+    LocalMultiplayer,
+    GutsWarmUp,
+    Online,
+    SpinOff,
+    Vip,
+    Options,
+    HowToPlay,
+    Wishlist,
+    Exit,
+    Story,
+    StoryModeHardcore,
+    SoloShow,
+    GutsChallenges,
+    Versus,
+    OneHit,
+    Chaos,
+    HazardOnly,
+    SuperPhysics,
+    FreeTraining,
+    Tutorial,
+    AdvancedTutorial
+};

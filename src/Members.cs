@@ -1,0 +1,8 @@
+public enum Members
+{
+    None,
+    ArmLeft,
+    ArmRight,
+    LegLeft,
+    LegRight
+};

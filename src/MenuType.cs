@@ -1,0 +1,7 @@
+public enum MenuType
+{
+    Main,
+    SubMenuSingleplayer,
+    SubMenuLocalMultiplayer,
+    SubMenuPratice
+};

@@ -1,0 +1,6 @@
+public enum Rating
+{
+    A,
+    B,
+    C
+};

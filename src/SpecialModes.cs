@@ -1,0 +1,9 @@
+public enum SpecialModes
+{
+    None,
+    OneHitDismember,
+    FullChaos,
+    HazardOnly,
+    StoryHardcore,
+    SuperPhysics
+};

@@ -1,0 +1,6 @@
+public enum SpinOffSelectables
+{
+    OneHit,
+    Chaos,
+    HazardOnly
+};

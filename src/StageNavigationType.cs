@@ -1,0 +1,7 @@
+public enum StageNavigationType
+{
+    Stage,
+    PresetOptions,
+    CustomCategories,
+    CustomOptions
+};

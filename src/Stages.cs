@@ -1,0 +1,11 @@
+public enum Stages
+{
+    LastResort,
+    Goryland,
+    VIPGig,
+    CrimsonStreet,
+    WinterHouse,
+    TroningStage,
+    TutorialStage,
+    Random
+};

@@ -1,0 +1,9 @@
+public enum Upoints
+{
+    healing,
+    throwlimb,
+    gutsblock,
+    dodge,
+    throwobject,
+    fillguts
+};
