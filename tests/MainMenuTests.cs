@@ -141,3 +141,46 @@ public class MainMenuTests
 		}
 	}
 }
+
+public class MainMenuChoicesTests
+{
+	static List<string> Logs()
+	{
+		List<string> logs = new List<string>();
+		Application.logMessageReceived += (condition, stack, type) => logs.Add(condition);
+		return logs;
+	}
+
+	[Fact]
+	public void ChoicesWithoutAScreenOfTheirOwnReachTheirResult()
+	{
+		Game.Start();
+		List<string> logs = Logs();
+		Game.Do("start", "up");
+		for (int i = 0; i < 8; i++)
+		{
+			Game.Do("down");
+		}
+		Game.Do("confirm");
+		Assert.Contains("OpenURL: https://store.steampowered.com/", logs);
+		Game.Do("up", "confirm", "wait 1");
+		Assert.True(Game.Find<GeneralManager>().howToPlay.activeSelf);
+		Assert.False(Game.Find<GeneralManager>().mainMenu.activeSelf);
+
+		Game.Start();
+		Game.Do("start", "down", "down", "confirm", "down", "down", "confirm", "wait 1.5");
+		Assert.Equal(7, FlowControl.Instance.tutorialSection);
+		Assert.Equal(GameModeType.SinglePlayer_Tutorial, FlowControl.Instance.gameMode);
+		Assert.Equal("TutorialStage", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+
+		Game.Start();
+		Game.Do("start", "up");
+		for (int i = 0; i < 5; i++)
+		{
+			Game.Do("down");
+		}
+		Game.Do("confirm", "wait 1.5");
+		Assert.Equal("Extras", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+		Assert.NotNull(FlowControl.Instance);
+	}
+}
