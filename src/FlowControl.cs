@@ -197,9 +197,12 @@ public class FlowControl : Singleton<FlowControl>
         }
     }
 
+    /// <summary>
+    /// The hazard-indicator option of the settings screen, as saved.
+    /// </summary>
     public bool GetHazardIndicator()
     {
-        return PlayerPrefs.GetInt("HazardIndicator", 1) == 1;
+        return SettingsManager.GetValue(SettingsOption.HazardIndicator) == 1;
     }
 
     #endregion
