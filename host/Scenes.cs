@@ -130,6 +130,7 @@ public static partial class Scenes
 		Label("Title", gm.howToPlay.transform, "title_howtoplay");
 		gm.warmupSubMenu = Obj("WarmupSubMenu", root.transform, false);
 		Label("Title", gm.warmupSubMenu.transform, "title_warm");
+		gm.spinOffSelect = BuildSpinOff(root.transform);
 
 		VersionChecker version = Obj("Version", root.transform).AddComponent<VersionChecker>();
 		version.versionLabel = version.gameObject.AddComponent<UILabel>();
