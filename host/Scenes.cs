@@ -131,6 +131,7 @@ public static partial class Scenes
 		gm.warmupSubMenu = Obj("WarmupSubMenu", root.transform, false);
 		Label("Title", gm.warmupSubMenu.transform, "title_warm");
 		gm.menuSettings = BuildSettings(root.transform);
+		gm.spinOffSelect = BuildSpinOff(root.transform);
 
 		VersionChecker version = Obj("Version", root.transform).AddComponent<VersionChecker>();
 		version.versionLabel = version.gameObject.AddComponent<UILabel>();
