@@ -81,6 +81,7 @@ public static partial class Scenes
 		mainMenu.subMenuPraticeSelectables = new[] { MainMenuSelectables.FreeTraining, MainMenuSelectables.Tutorial, MainMenuSelectables.AdvancedTutorial };
 		mainMenu.mainMenuDescriptions = new string[0];
 		gm.mainMenu = mainMenuGO;
+		gm.charSelect = CharSelect(root.transform);
 
 		UI_MainMenuScreen screen = startGameMenu.AddComponent<UI_MainMenuScreen>();
 		GameObject entries = Obj("Entries", startGameMenu.transform);

@@ -585,7 +585,7 @@ public class CharSelectManager : NavegationManager
 				{
 					if (gutsPlayerManager.players[0].CancelWasPressed()) 
 					{
-						CancelCharSelected(1);
+						CancelCharSelected(0);
 					}
 				}
 			}
@@ -770,7 +770,7 @@ public class CharSelectManager : NavegationManager
 		bool navD = false;
 		
 		// Get Navigation values for specific player
-		if (player == 1)
+		if (player == 0)
 		{
 			navL = navLeft;
 			navR = navRight;
@@ -1160,7 +1160,7 @@ public class CharSelectManager : NavegationManager
 		bool navU = false;
 		bool navD = false;
 
-		if (player == 1)
+		if (player == 0)
 		{
 			navL = navLeft;
 			navR = navRight;

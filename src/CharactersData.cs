@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -36,6 +37,16 @@ public static class CharactersData
             Info(Characters.Ana, "Ana", Rating.C, Rating.C, Rating.A, Rating.A, 1f, 1f, 1f, 1.5f),
             Info(Characters.DBJudge, "DB Judge", Rating.A, Rating.A, Rating.C, Rating.C, 2f, 2f, 2f, 2f),
         };
+    }
+
+    /// <summary>
+    /// The menus' list: the characters and the Random entry, which has a name and no stats of its own.
+    /// </summary>
+    public static GutsCharacterInfo[] MenuCharacterInfos()
+    {
+        List<GutsCharacterInfo> infos = new List<GutsCharacterInfo>(CharacterInfos());
+        infos.Add(Info(Characters.Random, "Random", Rating.C, Rating.C, Rating.C, Rating.C, 1f, 1f, 1f, 1f));
+        return infos.ToArray();
     }
 
     static AltColorGroup Group(string _name, string _inappID, Color _main, Color _second, Color _third)
