@@ -125,6 +125,8 @@ public static partial class Scenes
 		GameObject popupExit = Obj("PopupExit", startGameMenu.transform);
 		screen.popupExitAnimator = popupExit.AddComponent<Animator>();
 
+		BuildStageSelect(root.transform, gm);
+
 		// Screens whose code is not in src: they only show their title.
 		gm.howToPlay = Obj("HowToPlay", root.transform, false);
 		Label("Title", gm.howToPlay.transform, "title_howtoplay");

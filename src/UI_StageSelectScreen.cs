@@ -167,6 +167,7 @@ public class UI_StageSelectScreen : MonoBehaviour {
 			// The slider fraction never reaches 1; for example, with 7 stages index 6 gives 6/7,
 			// about 0.857.
 			slider.value = (float)_index/(float)stageSelectItems.Length;
+			CheckArrowState(_index);
 			stageSelectItems[lastStageIndex].Highlight(false);
 			stageSelectItems[_index].Highlight(true);
 			lastStageIndex = _index;
