@@ -3,7 +3,8 @@ using InControl;
 using UnityEngine;
 
 /// <summary>
-/// Players join by pressing Start on a pad that no player has yet, up to two: the first is player 1.
+/// Players join by pressing Start on a pad that no player has yet, up to two: the first is player 1,
+/// and that first press is the start of the intro.
 /// </summary>
 public class GutsPlayerManager : MonoBehaviour
 {
@@ -29,6 +30,10 @@ public class GutsPlayerManager : MonoBehaviour
             if (device.CommandWasPressed && players.Count < maxPlayers && FindPlayer(device) == null)
             {
                 players.Add(new GutsPlayer(device));
+                if (players.Count == 1)
+                {
+                    Singleton<FlowControl>.instance.FireOnNewState(MenuStates.Intro);
+                }
             }
         }
     }
