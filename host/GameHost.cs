@@ -12,7 +12,7 @@ public static class GameHost
 {
 	public static readonly InputDevice[] pads = { new InputDevice("Pad 1"), new InputDevice("Pad 2") };
 
-	static readonly Dictionary<string, InputControlType> controls = new Dictionary<string, InputControlType>
+	public static readonly Dictionary<string, InputControlType> controls = new Dictionary<string, InputControlType>
 	{
 		{ "up", InputControlType.DPadUp },
 		{ "down", InputControlType.DPadDown },

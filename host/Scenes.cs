@@ -12,6 +12,7 @@ public static partial class Scenes
 
 	public static bool Build(string scene)
 	{
+		if (BuildGameplay(scene)) return true;
 		if (scene == menu)
 		{
 			BuildMenu();

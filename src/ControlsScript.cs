@@ -1155,10 +1155,12 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 			{
 				canCastGutsMove = true;
 			}
-			// Only the up holds are cleared at neutral. The down holds keep growing across
-			// presses, so the first-frame test for down matches only on the very first press.
+			// The holds are cleared at neutral, so the first-frame tests for up and down match
+			// on every new press.
 			_upPAD.heldDown = 0;
 			_upSTICK.heldDown = 0;
+			_downPAD.heldDown = 0;
+			_downSTICK.heldDown = 0;
 		}
 
 		// Hold-back blocking cannot start while airborne, whatever the movement code above set.

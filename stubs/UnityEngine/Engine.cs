@@ -185,6 +185,14 @@ namespace UnityEngine
 			this.shader = shader;
 			name = shader == null ? "Material" : shader.name;
 		}
+
+		/// <summary>A renderer's own copy of the material, as Renderer.materials hands out.</summary>
+		internal virtual Material Instance()
+		{
+			Material copy = (Material)CloneShallow();
+			copy.name = name + " (Instance)";
+			return copy;
+		}
 	}
 
 	/// <summary>
@@ -193,7 +201,7 @@ namespace UnityEngine
 	/// </summary>
 	public sealed class ProceduralMaterial : Material
 	{
-		readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+		Dictionary<string, object> properties = new Dictionary<string, object>();
 
 		public int rebuilds;
 
@@ -244,19 +252,41 @@ namespace UnityEngine
 			rebuilds++;
 		}
 
+		internal override Material Instance()
+		{
+			ProceduralMaterial copy = (ProceduralMaterial)base.Instance();
+			copy.properties = new Dictionary<string, object>(properties);
+			return copy;
+		}
+
 		public void ClearCache()
 		{
 		}
 	}
 
+	/// <summary>materials gives this renderer's own instances of its materials (made on first use), as Unity does.</summary>
 	public class Renderer : Component
 	{
 		Material[] rendererMaterials = new Material[0];
 
+		bool instanced;
+
 		public Material[] materials
 		{
-			get { return rendererMaterials; }
-			set { rendererMaterials = value ?? new Material[0]; }
+			get
+			{
+				if (!instanced)
+				{
+					instanced = true;
+					rendererMaterials = Array.ConvertAll(rendererMaterials, m => m == null ? null : m.Instance());
+				}
+				return (Material[])rendererMaterials.Clone();
+			}
+			set
+			{
+				rendererMaterials = value ?? new Material[0];
+				instanced = false;
+			}
 		}
 	}
 

@@ -345,6 +345,7 @@ namespace UnityEngine
 			copy.ownTransform.localPosition = source.ownTransform.localPosition;
 			copy.ownTransform.localScale = source.ownTransform.localScale;
 			copy.ownTransform.rotation = source.ownTransform.rotation;
+			copy.ownTransform.localEulerAngles = source.ownTransform.localEulerAngles;
 			copy.ownTransform.SetParent(parent, false);
 			foreach (Component component in source.components)
 			{
@@ -527,6 +528,8 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 
 		public Quaternion rotation = Quaternion.identity;
+
+		public Vector3 localEulerAngles;
 
 		public Transform parent
 		{

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
+using InControl;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The gameplay scenes, one a stage (the training and tutorial stages too): the fighting engine
+/// with its settings, the characters' models and the move list, the fight camera and the stage's
+/// hazards. The host commands for the fight: the engine's events that a player can't type, holding
+/// controls, and the main menu's quick starts.
+/// </summary>
+public static partial class Scenes
+{
+	/// <summary>Registers the fight's commands; builds the scene if it is a stage's.</summary>
+	static bool BuildGameplay(string scene)
+	{
+		AddFightCommands();
+		Stages stage;
+		if (!Enum.TryParse(scene, out stage) || stage == Stages.Random || stage.ToString() != scene)
+		{
+			return false;
+		}
+		GameObject prefabs = Obj("Prefabs", null, false);
+		UFE ufe = Obj("UFE").AddComponent<UFE>();
+		ufe.UFE_Config.bloodOptions.dismemberBloodValue = 25;
+		ufe.UFE_Config.bloodOptions.hitBloodValue = 5;
+		ufe.UFE_Config.bloodOptions.hitPerSecondBloodValue = 2;
+		AIAdvancedOptions ai = ufe.aiInfo.advancedOptions;
+		ai.memberChoiceAttemptChance = 0.9f;
+		ai.memberChoiceReactiveChance = 0.5f;
+		ai.memberChoiceSuccessChance = 0.5f;
+		ai.gutsBlockAttemptChance = 0.6f;
+		ai.gutsBlockReactiveChance = 0.5f;
+		ai.gutsBlockSuccessChance = 0.5f;
+		List<AIDifficultySettings> difficulties = new List<AIDifficultySettings>();
+		foreach (AIDifficultyLevel level in Enum.GetValues(typeof(AIDifficultyLevel)))
+		{
+			difficulties.Add(new AIDifficultySettings { difficultyLevel = level, gutsBlockEnabled = level >= AIDifficultyLevel.Normal && level != AIDifficultyLevel.Training });
+		}
+		ufe.aiInfo.difficultySettings = difficulties.ToArray();
+		ufe.moves = new[]
+		{
+			Move("Punch", InputControlType.ActionX),
+			Move("Kick", InputControlType.ActionA),
+			Move("Uppercut", InputControlType.ActionY),
+			Move("Lunge", InputControlType.DPadRight, InputControlType.ActionB),
+			Move("Sweep", InputControlType.DPadDown),
+			Move("Guts", InputControlType.RightTrigger),
+			Move("Heal", InputControlType.LeftBumper, InputControlType.RightBumper),
+		};
+		ufe.moves[4].hit.knockDown = true;
+		ufe.moves[5].gutsMove = true;
+		ufe.moves[6].isHeal = true;
+		ufe.moves[6].stanceChanges = new[] { new StanceChange() };
+		ufe.characterPrefabs = Models(prefabs.transform);
+
+		GameObject camera = Obj("Main Camera");
+		camera.AddComponent<Camera>();
+		SetField(camera.AddComponent<cameraReplaceShader>(), "shader", new Shader("Hidden/FightOutline"));
+		Hazards(prefabs.transform);
+		return true;
+	}
+
+	static MoveInfo Move(string name, params InputControlType[] buttons)
+	{
+		return new MoveInfo { moveName = name, buttons = buttons };
+	}
+
+	/// <summary>Sets a private inspector field, as the editor does.</summary>
+	static void SetField(object target, string field, object value)
+	{
+		target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+	}
+
+	/// <summary>
+	/// Each character's model, by Characters value: a body whose procedural material takes the
+	/// skin's colours, and a head mounting point with hair, where the Gold skin puts a crown.
+	/// </summary>
+	static GameObject[] Models(Transform prefabs)
+	{
+		GameObject crown = Obj("Crown", prefabs);
+		GameObject[] models = new GameObject[Enum.GetValues(typeof(Characters)).Length];
+		GutsCharacterInfo[] infos = CharactersData.CharacterInfos();
+		AltColorManager[] skins = CharactersData.SkinsInfos();
+		for (int i = 0; i < infos.Length; i++)
+		{
+			GameObject model = Obj(infos[i].characterName, prefabs);
+			model.AddComponent<HeadLookScript>();
+			ChangeSkinHelper skin = model.AddComponent<ChangeSkinHelper>();
+			// The fight sets the chosen scheme; the model keeps its own colours otherwise.
+			skin.enabled = false;
+			skin.altColorManager = skins[i];
+			skins[i].colors[2].skinObjects.Add(new SkinObject { pivotID = "Head", obj = crown, objPosition = new Vector3(0f, 0.2f, 0f) });
+			Renderer body = Obj("Body", model.transform).AddComponent<Renderer>();
+			body.materials = new Material[] { new ProceduralMaterial(infos[i].characterName + "Skin", "AltColor", "Color1", "Color2", "Color3"), new Material(new Shader("Standard")) };
+			skin.skinMeshs = new[] { body };
+			AttachedSkinObjects head = Obj("Head", model.transform).AddComponent<AttachedSkinObjects>();
+			head.pivotID = "Head";
+			head.defaultObject = Obj("Hair", head.transform);
+			skin.attachedSkinObjects = new[] { head };
+			skin.dynamicBone = new[] { head.defaultObject.AddComponent<DynamicBone>() };
+			models[(int)infos[i].characterID] = model;
+		}
+		return models;
+	}
+
+	/// <summary>The stage's hazards manager: its five sets (one plain hazard in the medium set) and indicators.</summary>
+	static void Hazards(Transform prefabs)
+	{
+		HazardsManager hazards = Obj("HazardsManager").AddComponent<HazardsManager>();
+		hazards.hazardIndicatorsActive = true;
+		hazards.easyHazards = Obj("EasyHazards", hazards.transform, false);
+		hazards.mediumHazards = Obj("MediumHazards", hazards.transform, false);
+		hazards.hardHazards = Obj("HardHazards", hazards.transform, false);
+		hazards.hazardOnlyModeHazards = Obj("HazardOnlyHazards", hazards.transform, false);
+		hazards.superPhysicsHazards = Obj("SuperPhysicsHazards", hazards.transform, false);
+		HazardScript saw = Obj("Saw", hazards.mediumHazards.transform).AddComponent<HazardScript>();
+		saw.hazardInfo.hazardID = HazardIDS.Saw1;
+		saw.transform.position = new Vector3(0f, 3f, 0f);
+		GameObject indicator = Obj("HazardIndicator", prefabs);
+		indicator.AddComponent<UI_HazardIndicatorController>().arrow = Obj("Arrow", indicator.transform);
+		SetField(hazards, "hazardIndicatorPrefab", indicator);
+		SetField(hazards, "hazardIndicatorUIParent", Obj("HazardIndicators", Obj("UI Root").transform).transform);
+		SetField(hazards, "camLimitX_Offset", 0.05f);
+		SetField(hazards, "camLimitY_Offset", 0.05f);
+		SetField(hazards, "maxRadiusFromCenter", 12f);
+	}
+
+	static void AddFightCommands()
+	{
+		GameHost.commands["quick"] = Quick;
+		GameHost.commands["hold"] = Hold;
+		GameHost.commands["dismember"] = words => Fight(words, (ufe, player) => ufe.FireDismember(player.myInfo, Limb(words), true));
+		GameHost.commands["heal"] = words => Fight(words, (ufe, player) => ufe.FireHeal(player.myInfo, Limb(words), true));
+		GameHost.commands["hit"] = words => Fight(words, (ufe, player) => ufe.FireHit(null, HitMove(player, words), player.myInfo));
+		GameHost.commands["gutsmove"] = words => Fight(words, (ufe, player) => ufe.FireGutsMove(Array.Find(player.myMoveSetScript.moves, m => m.gutsMove), player.myInfo));
+		GameHost.commands["gutsstart"] = words => Fight(words, (ufe, player) => ufe.FireGutsPanelStart(player.myInfo));
+		GameHost.commands["gutsend"] = words => Fight(words, (ufe, player) => ufe.FireGutsPanelEnd(player.myInfo));
+		GameHost.commands["roundend"] = words => Fight(words, (ufe, player) => ufe.FireRoundEnds(player.myInfo, player.opControlsScript.myInfo));
+		GameHost.commands["gameend"] = words => Fight(words, (ufe, player) => ufe.FireGameEnds(player.myInfo, player.opControlsScript.myInfo));
+		GameHost.commands["quitfight"] = words =>
+		{
+			UFE ufe = UnityEngine.Object.FindObjectOfType<UFE>();
+			if (ufe != null)
+			{
+				ufe.FireQuit();
+				SceneManager.LoadScene(menu);
+				GameHost.Run(0.5f);
+			}
+		};
+		Func<string> state = FightState;
+		if (!ScreenPrinter.extras.Contains(state))
+		{
+			ScreenPrinter.extras.Add(state);
+		}
+	}
+
+	const string fightUsage = "fight: dismember|heal p1|p2 <armleft|armright|legleft|legright>; hit p1|p2 [move]; gutsmove|gutsstart|gutsend p1|p2; roundend|gameend <winner p1|p2>; quitfight; hold [p2] <control>[+<control>] N";
+
+	/// <summary>Runs an engine event for the fighter named by the second word.</summary>
+	static void Fight(string[] words, Action<UFE, ControlsScript> fire)
+	{
+		UFE ufe = UnityEngine.Object.FindObjectOfType<UFE>();
+		if (ufe == null || ufe.GetPlayer1ControlsScript() == null || words.Length < 2 || (words[1] != "p1" && words[1] != "p2"))
+		{
+			Console.WriteLine(ufe == null ? "no fight running" : fightUsage);
+			return;
+		}
+		fire(ufe, ufe.GetControlsScript(words[1] == "p1" ? 1 : 2));
+	}
+
+	static Members Limb(string[] words)
+	{
+		Members limb;
+		return words.Length > 2 && Enum.TryParse(words[2], true, out limb) ? limb : Members.None;
+	}
+
+	/// <summary>The named move of the attacker's list, else the one it is doing, else its first.</summary>
+	static MoveInfo HitMove(ControlsScript attacker, string[] words)
+	{
+		MoveInfo[] moves = attacker.myMoveSetScript.moves;
+		MoveInfo named = words.Length > 2 ? Array.Find(moves, m => m.moveName.ToLowerInvariant() == words[2]) : null;
+		return named ?? attacker.currentMove ?? moves[0];
+	}
+
+	/// <summary>hold [p2] right+x N: holds the controls for N steps, then lets go for one step.</summary>
+	static void Hold(string[] words)
+	{
+		int pad = words.Length > 1 && words[1] == "p2" ? 1 : 0;
+		int steps;
+		List<InputControl> held = new List<InputControl>();
+		if (words.Length == pad + 3 && int.TryParse(words[pad + 2], out steps))
+		{
+			foreach (string name in words[pad + 1].Split('+'))
+			{
+				InputControlType control;
+				if (GameHost.controls.TryGetValue(name, out control))
+				{
+					held.Add(GameHost.pads[pad].GetControl(control));
+				}
+			}
+			if (held.Count == words[pad + 1].Split('+').Length)
+			{
+				held.ForEach(c => c.SetValue(1f));
+				for (int i = 0; i < steps; i++)
+				{
+					GameHost.Step();
+				}
+				held.ForEach(c => c.SetValue(0f));
+				GameHost.Step();
+				return;
+			}
+		}
+		Console.WriteLine(fightUsage);
+	}
+
+	/// <summary>The main menu's quick starts, as its debug buttons call them.</summary>
+	static void Quick(string[] words)
+	{
+		MainMenuManager mainMenu = UnityEngine.Object.FindObjectOfType<MainMenuManager>();
+		if (mainMenu == null || words.Length < 2)
+		{
+			Console.WriteLine("quick single|multi|online, from the main menu");
+			return;
+		}
+		switch (words[1])
+		{
+			case "single":
+				mainMenu.QuickStartSingleplayer();
+				break;
+			case "multi":
+				mainMenu.QuickStartMultiplayer();
+				break;
+			case "online":
+				mainMenu.QuickStartMultiplayerOnline();
+				break;
+			default:
+				Console.WriteLine("quick single|multi|online");
+				return;
+		}
+		GameHost.Run(0.5f);
+	}
+
+	/// <summary>Each fighter: limbs, stance, state and last move, guts choices, blood, U-points, skin.</summary>
+	static string FightState()
+	{
+		UFE ufe = UnityEngine.Object.FindObjectOfType<UFE>();
+		if (ufe == null || ufe.GetPlayer1ControlsScript() == null)
+		{
+			return string.Empty;
+		}
+		StringBuilder text = new StringBuilder();
+		foreach (ControlsScript p in new[] { ufe.GetPlayer1ControlsScript(), ufe.GetPlayer2ControlsScript() })
+		{
+			List<string> limbs = new List<string>();
+			foreach (Members limb in new[] { Members.ArmLeft, Members.ArmRight, Members.LegLeft, Members.LegRight })
+			{
+				if (p.HasLimb(limb))
+				{
+					limbs.Add(limb.ToString());
+				}
+			}
+			int scheme = Singleton<FlowControl>.instance.selectedAltColor[p.playerNum - 1];
+			text.AppendFormat("P{0} {1} ({2}): limbs={3} stance={4} state={5}{6} move={7} pos={8} toDismember={9} toBlock={10} blood={11} limbsRemoved={12} upoints={13} skin={14}",
+				p.playerNum, p.myInfo.characterName, p.isIA ? "AI" : "pad", limbs.Count > 0 ? string.Join("+", limbs) : "none", p.currentStance, p.currentState,
+				p.gutsFrozen ? " guts-panel" : "", p.myMoveSetScript.lastMove.Length > 0 ? p.myMoveSetScript.lastMove : "-", p.transform.position,
+				p.memberToDismember, p.memberToBlock, p.bloodLost, p.limbsRemoved, p.myInfo.currentUPoint,
+				scheme >= 0 ? p.character.GetComponent<ChangeSkinHelper>().altColorManager.GetColorGrpName(scheme) : "default");
+			foreach (AttachedSkinObjects pivot in p.character.GetComponentsInChildren<AttachedSkinObjects>())
+			{
+				foreach (Transform child in pivot.transform)
+				{
+					if (child.gameObject != pivot.defaultObject)
+					{
+						text.Append(' ').Append(pivot.pivotID).Append(':').Append(child.name);
+					}
+				}
+			}
+			text.AppendLine();
+		}
+		return text.ToString();
+	}
+}
