@@ -56,6 +56,12 @@ public static partial class Scenes
 		ufe.moves[6].isHeal = true;
 		ufe.moves[6].stanceChanges = new[] { new StanceChange() };
 		ufe.characterPrefabs = Models(prefabs.transform);
+		// What the screen would show of the engine's events.
+		ufe.OnGutsMemberChoiceFailed += (member, player) => Console.WriteLine("P" + player.playerNum + " can't pick " + member + ": it is lost");
+		ufe.OnGutsBlockConfirmed += player => Console.WriteLine("P" + player.playerNum + " blocks the guts move");
+		ufe.OnRoundEnds += (winner, loser) => Console.WriteLine("Round to P" + winner.playerNum);
+		ufe.OnGameEnds += (winner, loser) => Console.WriteLine("Fight to P" + winner.playerNum);
+		Console.WriteLine(fightUsage);
 
 		GameObject camera = Obj("Main Camera");
 		camera.AddComponent<Camera>();

@@ -563,11 +563,12 @@ namespace UnityEngine
 					Send(behaviour, "OnDestroy");
 				}
 			}
-			MarkDestroyed(go);
+			// Taken from its parent before it is marked: a destroyed object no longer equals itself.
 			if (go.transform.parent != null)
 			{
 				go.transform.parent.children.Remove(go.transform);
 			}
+			MarkDestroyed(go);
 		}
 
 		static void MarkDestroyed(GameObject go)
