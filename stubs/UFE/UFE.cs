@@ -401,6 +401,22 @@ public class UFE : MonoBehaviour
 		}
 	}
 
+	public void FireHazardDismemberType(GutsCharacterInfo player, GutsCharacterInfo opponent, Members member, DismemberType dismemberType, HazardIDS hazardID)
+	{
+		if (OnHazardDismemberType != null)
+		{
+			OnHazardDismemberType(player, opponent, member, dismemberType, hazardID);
+		}
+	}
+
+	public void FireOpponentAdded(ControlsScript controlsScript)
+	{
+		if (OnOpponentAdded != null)
+		{
+			OnOpponentAdded(controlsScript);
+		}
+	}
+
 	public void FireJump(GutsCharacterInfo player)
 	{
 		if (OnJump != null)
