@@ -139,6 +139,7 @@ public static partial class Scenes
 	{
 		GameHost.commands["quick"] = Quick;
 		GameHost.commands["hold"] = Hold;
+		GameHost.commands["state"] = State;
 		GameHost.commands["dismember"] = words => Fight(words, (ufe, player) => ufe.FireDismember(player.myInfo, Limb(words), true));
 		GameHost.commands["heal"] = words => Fight(words, (ufe, player) => ufe.FireHeal(player.myInfo, Limb(words), true));
 		GameHost.commands["hit"] = words => Fight(words, (ufe, player) => ufe.FireHit(null, HitMove(player, words), player.myInfo));
@@ -164,7 +165,7 @@ public static partial class Scenes
 		}
 	}
 
-	const string fightUsage = "fight: dismember|heal p1|p2 <armleft|armright|legleft|legright>; hit p1|p2 [move]; gutsmove|gutsstart|gutsend p1|p2; roundend|gameend <winner p1|p2>; quitfight; hold [p2] <control>[+<control>] N";
+	const string fightUsage = "fight: dismember|heal p1|p2 <armleft|armright|legleft|legright>; hit p1|p2 [move]; gutsmove|gutsstart|gutsend p1|p2; roundend|gameend <winner p1|p2>; quitfight; hold [p2] <control>[+<control>] N; state";
 
 	/// <summary>Runs an engine event for the fighter named by the second word.</summary>
 	static void Fight(string[] words, Action<UFE, ControlsScript> fire)

@@ -1,9 +1,11 @@
 // Stand-in for the UFE fighting engine (the game's customised copy): its configuration, its
 // synchronised random numbers and delayed actions, its events and the Fire methods that raise
-// them, and the fight loop that creates the two fighters and steps them. Not UFE itself: a plain
-// engine written from what the game's scripts call; it does not animate, collide or decide the AI.
+// them, and the fight loop that creates the two fighters, steps them and takes the game-state
+// snapshot after each step. Not UFE itself: a plain engine written from what the game's scripts
+// call; it does not animate, collide or decide the AI.
 using System;
 using System.Collections.Generic;
+using Assets.Scripts.GameState;
 using InControl;
 using UnityEngine;
 
@@ -168,7 +170,7 @@ public class UFE : MonoBehaviour
 		}
 	}
 
-	/// <summary>Each step: delayed actions that are due, OnFixedUpdate, then each fighter.</summary>
+	/// <summary>Each step: delayed actions that are due, OnFixedUpdate, each fighter, then the game-state snapshot.</summary>
 	void FixedUpdate()
 	{
 		if (!fighting)
@@ -191,6 +193,7 @@ public class UFE : MonoBehaviour
 		}
 		player1.DoFixedUpdate();
 		player2.DoFixedUpdate();
+		GameStateSnapshot.Take(player1, player2, player1.hazardManager);
 	}
 
 	public ControlsScript GetPlayer1ControlsScript()

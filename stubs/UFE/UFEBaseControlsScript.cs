@@ -142,8 +142,9 @@ public class UFEBaseControlsScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The engine's step for this fighter: facing, inputs, then the running move (which ends after
-	/// its frames) and the stored one (which starts when none runs, or lapses), then stun time.
+	/// The engine's step for this fighter: facing and distance to the opponent (0 to 1 of the
+	/// round's maxDistance), inputs, then the running move (which ends after its frames) and the
+	/// stored one (which starts when none runs, or lapses), then stun time.
 	/// </summary>
 	internal void DoFixedUpdate()
 	{
@@ -151,6 +152,7 @@ public class UFEBaseControlsScript : MonoBehaviour
 		{
 			mirror = transform.position.x <= opControlsScript.transform.position.x ? -1 : 1;
 		}
+		normalizedDistance = Mathf.Clamp01(Vector3.Distance(transform.position, opControlsScript.transform.position) / UFE.config.roundOptions.maxDistance);
 		translateInputs(inputController);
 		if (currentMove != null && ++currentMove.currentFrame >= currentMove.totalFrames)
 		{

@@ -1,14 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 using UnityEngine;
 
 namespace Assets.Scripts.GameState {
 	/// <summary>
 	/// Collects the game state: each value that is hashed goes, with its key, into a running hash
 	/// (FNV-1a over the text of both), so two runs that reach the same state reach the same hash.
-	/// Objects are hashed as stable references: their path in the scene, or for other objects the
-	/// order in which this collector first met them.
+	/// Values are hashed exactly (a struct such as Vector3 by each of its fields); objects as stable
+	/// references: their path in the scene, or for other objects the order in which this collector
+	/// first met them. A new collector starts each snapshot.
 	/// </summary>
 	public class GameStateCollector {
 		public uint hash = 2166136261;
@@ -23,8 +25,22 @@ namespace Assets.Scripts.GameState {
 
 		public T HashAndCollect<T>(string key, T value) {
 			Fold(key);
-			Fold(value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture));
+			Fold(Text(value));
 			return value;
+		}
+
+		static string Text(object value) {
+			if (value == null) {
+				return "null";
+			}
+			if (value is IConvertible || !value.GetType().IsValueType) {
+				return Convert.ToString(value, CultureInfo.InvariantCulture);
+			}
+			List<string> fields = new List<string>();
+			foreach (FieldInfo field in value.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+				fields.Add(Text(field.GetValue(value)));
+			}
+			return "(" + string.Join(", ", fields) + ")";
 		}
 
 		public void CollectArray<T>(string key, ref T[] target, IEnumerable<T> source) {
