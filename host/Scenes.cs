@@ -135,6 +135,7 @@ public static partial class Scenes
 		Label("Title", gm.warmupSubMenu.transform, "title_warm");
 		gm.menuSettings = BuildSettings(root.transform);
 		gm.spinOffSelect = BuildSpinOff(root.transform);
+		gm.onlineSubMenu = BuildOnline(root.transform);
 		BuildMenuChrome(root.transform, gm, mainMenu);
 
 		VersionChecker version = Obj("Version", root.transform).AddComponent<VersionChecker>();

@@ -1273,7 +1273,7 @@ public class CharSelectManager : NavegationManager
 			}
 		}
 		
-		if (gutsPlayerManager.players[controller].Actions.RightBumper.WasPressed)
+		if (gutsPlayerManager.players[controller].Actions.RightBumper.WasPressed && charSelectSelectables[navigationIndex[player]] != Characters.Random)
 		{
 			bool foundColor = false;
 			
@@ -1296,7 +1296,7 @@ public class CharSelectManager : NavegationManager
 
 			triggered = true;
 		}
-		else if (gutsPlayerManager.players[controller].Actions.LeftBumper.WasPressed)
+		else if (gutsPlayerManager.players[controller].Actions.LeftBumper.WasPressed && charSelectSelectables[navigationIndex[player]] != Characters.Random)
 		{
 			bool foundColor = false;
 			

@@ -1,5 +1,7 @@
 public enum CustomNetworkMessageTypes
 {
     CharSelect,
-    CharChoose
+    CharChoose,
+    StageSelect,
+    StageChoose
 };

@@ -4,7 +4,9 @@ using UnityEngine;
 /// <summary>
 /// Stage select. Player 1 moves over the stages (left/right) and the hazard presets (up/down),
 /// toggles intervention (RB) and opens the custom categories (LB); confirm starts the fight on the
-/// chosen stage, cancel goes back to character select.
+/// chosen stage, cancel goes back to character select. Online, each player picks and cannot go
+/// back; the room's creator draws one of the two picks, both screens reveal them and the fight
+/// starts on the chosen one.
 /// </summary>
 public class StageSelectManager : NavegationManager
 {
@@ -48,6 +50,9 @@ public class StageSelectManager : NavegationManager
 
 	bool selected;
 
+	// Online: each player's pick (0: the room's creator, 1: the player who joined)
+	StageSelectionMessage[] picks = new StageSelectionMessage[2];
+
 	void Awake()
 	{
 		gm = FindObjectOfType<GeneralManager>();
@@ -64,6 +69,11 @@ public class StageSelectManager : NavegationManager
 		Fire_ChangeTitle();
 
 		Invoke("EnterInvoke", 0.2f);
+
+		if (Singleton<FlowControl>.instance.IsMultiplayerMode)
+		{
+			NetworkingClientMessageController.Instance.SendCurrentNavigation();
+		}
 	}
 
 	void EnterInvoke()
@@ -147,7 +157,7 @@ public class StageSelectManager : NavegationManager
 			{
 				ConfirmStage();
 			}
-			else if (player.CancelWasPressed())
+			else if (player.CancelWasPressed() && !Singleton<FlowControl>.instance.IsMultiplayerMode)
 			{
 				Back();
 			}
@@ -225,7 +235,8 @@ public class StageSelectManager : NavegationManager
 
 	/// <summary>
 	/// Sets the stage (Random picks another one), the preset's hazard level and intervention in
-	/// FlowControl, then starts the fight. The online pick timer calls it on every frame past zero.
+	/// FlowControl, then starts the fight; online it sends the pick instead. The online pick timer
+	/// calls it on every frame past zero.
 	/// </summary>
 	public void ConfirmStage()
 	{
@@ -250,6 +261,12 @@ public class StageSelectManager : NavegationManager
 		Fire_SelectButton(StageNavigationType.Stage, navigationIndex, presetIndex, stage);
 		Fire_OnSelectAllButtons(StageNavigationType.Stage, navigationIndex, presetIndex, stage);
 
+		if (Singleton<FlowControl>.instance.IsMultiplayerMode)
+		{
+			SendStagePick(stage);
+			return;
+		}
+
 		Singleton<FlowControl>.instance.ChangeGameplayScene(stage);
 		Singleton<FlowControl>.instance.hazardLevel = presetSelectables[presetIndex];
 		Singleton<FlowControl>.instance.intervention = enableIntervention;
@@ -269,6 +286,71 @@ public class StageSelectManager : NavegationManager
 	{
 		MatchmakingController.Instance.Disconnect(false);
 		return !selected;
+	}
+
+	void SendStagePick(Stages _stage)
+	{
+		StageSelectionMessage pick = new StageSelectionMessage();
+		pick.player = MatchmakingController.Instance.isClient ? 1 : 0;
+		pick.stage = navigationIndex;
+		pick.selectedStage = _stage;
+		pick.presset = presetIndex;
+		pick.intervention = enableIntervention;
+
+		MatchmakingController.Instance.mySelf.stagePicked = true;
+		NetworkingClientMessageController.Instance.SendCurrentNavigation();
+		NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.StageSelect, pick);
+
+		SetStagePick(pick);
+	}
+
+	public void StageSelectFromNetworking(StageSelectionMessage _pick)
+	{
+		int localPlayer = MatchmakingController.Instance.isClient ? 1 : 0;
+
+		if (_pick.player == localPlayer || _pick.player < 0 || _pick.player >= picks.Length || _pick.stage < 0 || _pick.stage >= stageSelectSelectables.Length || _pick.presset < 0 || _pick.presset >= presetSelectables.Length)
+		{
+			return;
+		}
+
+		SetStagePick(_pick);
+	}
+
+	// With both picks in, the room's creator draws one and tells the other side
+	void SetStagePick(StageSelectionMessage _pick)
+	{
+		picks[_pick.player] = _pick;
+
+		if (picks[0] != null && picks[1] != null && !MatchmakingController.Instance.isClient)
+		{
+			StageChooseMessage choice = new StageChooseMessage();
+			choice.isP1Choosed = UnityEngine.Random.Range(0, 2) == 0;
+
+			NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.StageChoose, choice);
+			StageChosen(choice);
+		}
+	}
+
+	/// <summary>
+	/// Both screens reveal the two picks and the chosen one; the fight starts on it once the
+	/// reveal has played.
+	/// </summary>
+	public void StageChosen(StageChooseMessage _choice)
+	{
+		if (picks[0] == null || picks[1] == null)
+		{
+			return;
+		}
+
+		StageSelectionMessage chosen = picks[_choice.isP1Choosed ? 0 : 1];
+
+		Fire_StageSelectOnline(picks[0].stage, picks[1].stage, _choice.isP1Choosed, picks[0].presset, picks[1].presset, picks[0].intervention, picks[1].intervention);
+
+		Singleton<FlowControl>.instance.ChangeGameplayScene(chosen.selectedStage);
+		Singleton<FlowControl>.instance.hazardLevel = presetSelectables[chosen.presset];
+		Singleton<FlowControl>.instance.intervention = chosen.intervention;
+
+		Invoke("StartGame", 4f);
 	}
 
 	void Back()

@@ -294,14 +294,13 @@ public class UI_StageSelectScreen : MonoBehaviour {
         {
             if (MatchmakingController.Instance.mySelf != null)
             {
-                // The local player takes slot 0 when acting as client and slot 1 otherwise, and
-                // the opponent takes the other slot.
-                namesInStage[(MatchmakingController.Instance.isClient) ? 0 : 1].text = MatchmakingController.Instance.mySelf.nickName;
+                // Slot 0 shows player 1 (the host) and slot 1 player 2 (the client), as the picks.
+                namesInStage[(MatchmakingController.Instance.isClient) ? 1 : 0].text = MatchmakingController.Instance.mySelf.nickName;
             }
 
             if (MatchmakingController.Instance.opponent != null)
             {
-                namesInStage[(!MatchmakingController.Instance.isClient) ? 0 : 1].text = MatchmakingController.Instance.opponent.nickName;
+                namesInStage[(!MatchmakingController.Instance.isClient) ? 1 : 0].text = MatchmakingController.Instance.opponent.nickName;
             }
         }        
 	}
