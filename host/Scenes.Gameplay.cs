@@ -18,6 +18,7 @@ public static partial class Scenes
 	static bool BuildGameplay(string scene)
 	{
 		AddFightCommands();
+		AddHazardCommands();
 		Stages stage;
 		if (!Enum.TryParse(scene, out stage) || stage == Stages.Random || stage.ToString() != scene)
 		{
@@ -67,6 +68,10 @@ public static partial class Scenes
 		camera.AddComponent<Camera>();
 		SetField(camera.AddComponent<cameraReplaceShader>(), "shader", new Shader("Hidden/FightOutline"));
 		Hazards(prefabs.transform);
+		if (stage == Stages.TutorialStage)
+		{
+			Obj("Tutorial").AddComponent<TutorialManager>();
+		}
 		return true;
 	}
 
@@ -111,28 +116,6 @@ public static partial class Scenes
 			models[(int)infos[i].characterID] = model;
 		}
 		return models;
-	}
-
-	/// <summary>The stage's hazards manager: its five sets (one plain hazard in the medium set) and indicators.</summary>
-	static void Hazards(Transform prefabs)
-	{
-		HazardsManager hazards = Obj("HazardsManager").AddComponent<HazardsManager>();
-		hazards.hazardIndicatorsActive = true;
-		hazards.easyHazards = Obj("EasyHazards", hazards.transform, false);
-		hazards.mediumHazards = Obj("MediumHazards", hazards.transform, false);
-		hazards.hardHazards = Obj("HardHazards", hazards.transform, false);
-		hazards.hazardOnlyModeHazards = Obj("HazardOnlyHazards", hazards.transform, false);
-		hazards.superPhysicsHazards = Obj("SuperPhysicsHazards", hazards.transform, false);
-		HazardScript saw = Obj("Saw", hazards.mediumHazards.transform).AddComponent<HazardScript>();
-		saw.hazardInfo.hazardID = HazardIDS.Saw1;
-		saw.transform.position = new Vector3(0f, 3f, 0f);
-		GameObject indicator = Obj("HazardIndicator", prefabs);
-		indicator.AddComponent<UI_HazardIndicatorController>().arrow = Obj("Arrow", indicator.transform);
-		SetField(hazards, "hazardIndicatorPrefab", indicator);
-		SetField(hazards, "hazardIndicatorUIParent", Obj("HazardIndicators", Obj("UI Root").transform).transform);
-		SetField(hazards, "camLimitX_Offset", 0.05f);
-		SetField(hazards, "camLimitY_Offset", 0.05f);
-		SetField(hazards, "maxRadiusFromCenter", 12f);
 	}
 
 	static void AddFightCommands()

@@ -47,6 +47,7 @@ public static partial class Scenes
 		flow.AddComponent<FlowControl>();
 		flow.AddComponent<GutsPlayerManager>();
 		flow.AddComponent<MatchmakingController>();
+		flow.AddComponent<GutsAnalytics>();
 	}
 
 	static UI_MainMenuItem MenuItem(MainMenuSelectables entry, Transform parent, string key, bool isNew = false, GameModeType mode = GameModeType.SinglePlayer_IA, SpecialModes special = SpecialModes.None)
@@ -138,6 +139,7 @@ public static partial class Scenes
 		gm.spinOffSelect = BuildSpinOff(root.transform);
 		BuildMenuChrome(root.transform, gm, mainMenu);
 
+		Obj("Analytics", root.transform).AddComponent<TestAnalytics>();
 		VersionChecker version = Obj("Version", root.transform).AddComponent<VersionChecker>();
 		version.versionLabel = version.gameObject.AddComponent<UILabel>();
 

@@ -50,6 +50,23 @@ public class FlowControl : Singleton<FlowControl>
     {
         base.Awake();
         playerManager = GetComponent<GutsPlayerManager>();
+        if (instance == this)
+        {
+            SceneManager.sceneLoaded += SignAnalytics;
+        }
+    }
+
+    void OnDestroy()
+    {
+        SceneManager.sceneLoaded -= SignAnalytics;
+    }
+
+    /// <summary>
+    /// The analytics that live with FlowControl listen to the managers of each scene that loads.
+    /// </summary>
+    void SignAnalytics(Scene _scene, LoadSceneMode _mode)
+    {
+        GetComponent<GutsAnalytics>().SignEvents();
     }
 
     public GutsPlayerManager gutsPlayerManager

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Switches the menu scene's screens: CloseAll hides every screen and each GoTo shows one.
+/// Switches the menu scene's screens: CloseAll hides every screen and each GoTo shows one, whose
+/// managers the analytics then listen to.
 /// </summary>
 public class GeneralManager : MonoBehaviour
 {
@@ -33,6 +34,8 @@ public class GeneralManager : MonoBehaviour
         {
             _screen.SetActive(true);
         }
+        // The analytics listen to the managers of the screen now open.
+        FindObjectOfType<GutsAnalytics>().SignEvents();
     }
 
     public void GoToMenu()

@@ -591,9 +591,8 @@ public class GutsAnalytics : MonoBehaviour
         }
     }
     /// <summary>
-    /// Besides the limb totals, each dismember is appended to p1Dismembers whichever player it
-    /// belongs to, so SetEndingFight reports the whole list under player 1. The connect counters
-    /// use the same player-1-first ID match as Ufe_OnGutsMove.
+    /// Besides the limb totals, each dismember is appended to its player's list, and the connect
+    /// counters are kept, by the same player-1-first ID match as Ufe_OnGutsMove.
     /// </summary>
     void Ufe_OnDismember(GutsCharacterInfo player, Members member, bool debug)
     {
@@ -615,13 +614,14 @@ public class GutsAnalytics : MonoBehaviour
             default:
                 break;
         }
-        p1Dismembers.Add(member.ToString());
         if (player.characterID == ufe.GetPlayer1().characterID)
         {
+            p1Dismembers.Add(member.ToString());
             p1GutsMoveConnect += 1;
         }
         else if (player.characterID == ufe.GetPlayer2().characterID)
         {
+            p2Dismembers.Add(member.ToString());
             p2GutsMoveConnect += 1;
         }
     }
@@ -799,9 +799,7 @@ public class GutsAnalytics : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the counters sent by SessionEnding are zeroed. The second group of menu counters
-    /// (single player through advanced tutorial) is not cleared here, so those values are sent
-    /// again at every flush.
+    /// Only the counters sent by SessionEnding are zeroed.
     /// </summary>
     void ResetSession()
     {
@@ -818,6 +816,16 @@ public class GutsAnalytics : MonoBehaviour
         menuClickExit = 0;
         menuClickTutorial = 0;
         menuClickWishlist = 0;
+
+        menuClickSinglePlayer = 0;
+        menuClickLocalMultiplayer = 0;
+        menuClickOneHit = 0;
+        menuClickChaos = 0;
+        menuClickHazardOnly = 0;
+        menuClickSuperPhysics = 0;
+        menuClickStoryModeHardcore = 0;
+        menuClickFreeTraining = 0;
+        menuClickAdvancedTutorial = 0;
 
         charClickJack = 0;
         charClickMaromba = 0;

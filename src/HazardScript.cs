@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// A hazard of the stage. A timed hazard prepares (winds up) for prepareTime seconds after it is
-/// initialized before it counts as prepared; other hazards are ready at once.
+/// A hazard of the stage. Initialized, it has the manager load its sound bank; a timed hazard
+/// prepares (winds up) for prepareTime seconds before it counts as prepared; other hazards are
+/// ready at once.
 /// </summary>
 public class HazardScript : MonoBehaviour
 {
@@ -13,6 +14,7 @@ public class HazardScript : MonoBehaviour
     public void Initialize()
     {
         hasPrepared = false;
+        FindObjectOfType<HazardsManager>().LoadHazardsSB(hazardInfo.hazardID);
         CancelInvoke("Prepare");
         if (hazardInfo.hazardType == HazardType.TimedActivation)
         {
