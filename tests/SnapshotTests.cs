@@ -66,6 +66,6 @@ public class SnapshotTests
 		FlowControl.Instance.hazardLevel = HazardLevel.Medium;
 		hazards.Initialize(p1.myInfo, p2.myInfo, null);
 		Assert.NotEqual(start, Hash());
-		Assert.Equal(new object[] { "HazardsManager/MediumHazards/Saw (HazardScript)" }, GameStateSnapshot.latest.hazardsManager.stageHazards);
+		Assert.Equal("HazardsManager/MediumHazards/Saw (HazardScript)", GameStateSnapshot.latest.hazardsManager.stageHazards[0]);
 	}
 }

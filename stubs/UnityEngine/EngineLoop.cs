@@ -54,10 +54,16 @@ namespace UnityEngine
 
 		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
-		/// <summary>Starts from nothing (no objects, time 0, saved data read again) and loads the first scene.</summary>
+		/// <summary>
+		/// Starts from nothing (no objects, time 0, saved data read again) and loads the first scene.
+		/// What was there is destroyed newest first, so the objects made first (the persistent ones)
+		/// are still there while the others go.
+		/// </summary>
 		public static void Boot(string firstScene)
 		{
-			foreach (GameObject go in objects.ToArray())
+			GameObject[] existing = objects.ToArray();
+			System.Array.Reverse(existing);
+			foreach (GameObject go in existing)
 			{
 				if (go.transform.parent == null)
 				{
@@ -272,7 +278,7 @@ namespace UnityEngine
 				foreach (Component component in go.components.ToArray())
 				{
 					Behaviour behaviour = component as Behaviour;
-					if (behaviour != null && behaviour.live && !behaviour.started && !behaviour.destroyed)
+					if (behaviour != null && behaviour.live && !behaviour.started && !behaviour.destroyed && !DestroyedThisStep(behaviour))
 					{
 						behaviour.started = true;
 						object result = Send(behaviour, "Start");
@@ -283,6 +289,30 @@ namespace UnityEngine
 					}
 				}
 			}
+		}
+
+		/// <summary>Like Unity, an object destroyed before its first update (a duplicate destroying itself in Awake) gets no Start.</summary>
+		static bool DestroyedThisStep(Behaviour behaviour)
+		{
+			foreach (PendingDestroy pending in destroys)
+			{
+				if (pending.due > frame)
+				{
+					continue;
+				}
+				if (pending.target == (object)behaviour)
+				{
+					return true;
+				}
+				for (Transform t = behaviour.transform; t != null; t = t.parent)
+				{
+					if (pending.target == (object)t.gameObject)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
 		}
 
 		static void Broadcast(string message)
