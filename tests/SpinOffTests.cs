@@ -13,8 +13,6 @@ public class SpinOffTests
 		Game.Start();
 		FlowControl.Instance.money = money;
 		gm = Game.Find<GeneralManager>();
-		gm.charSelect = new GameObject("CharSelect");
-		gm.charSelect.SetActive(false);
 		SpinOffManager manager = gm.spinOffSelect.GetComponent<SpinOffManager>();
 		descriptions = new List<string>();
 		manager.OnDescriptionChange += id => descriptions.Add(id);
