@@ -21,11 +21,6 @@ namespace UnityEngine
 			get { return fixedDeltaTime; }
 		}
 
-		public static float time
-		{
-			get { return EngineLoop.frame * fixedDeltaTime; }
-		}
-
 		public static int frameCount
 		{
 			get { return (int)EngineLoop.frame; }
@@ -403,25 +398,6 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static bool HasKey(string key)
-		{
-			return Entries.ContainsKey(key);
-		}
-
-		public static void DeleteKey(string key)
-		{
-			if (Entries.Remove(key))
-			{
-				Save();
-			}
-		}
-
-		public static void DeleteAll()
-		{
-			Entries.Clear();
-			Save();
-		}
-
 		public static void SetInt(string key, int value)
 		{
 			Set(key, value.ToString(CultureInfo.InvariantCulture));
@@ -437,39 +413,6 @@ namespace UnityEngine
 			string text;
 			int value;
 			return Entries.TryGetValue(key, out text) && int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
-		}
-
-		public static void SetFloat(string key, float value)
-		{
-			Set(key, value.ToString("R", CultureInfo.InvariantCulture));
-		}
-
-		public static float GetFloat(string key)
-		{
-			return GetFloat(key, 0f);
-		}
-
-		public static float GetFloat(string key, float defaultValue)
-		{
-			string text;
-			float value;
-			return Entries.TryGetValue(key, out text) && float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
-		}
-
-		public static void SetString(string key, string value)
-		{
-			Set(key, value ?? string.Empty);
-		}
-
-		public static string GetString(string key)
-		{
-			return GetString(key, string.Empty);
-		}
-
-		public static string GetString(string key, string defaultValue)
-		{
-			string text;
-			return Entries.TryGetValue(key, out text) ? text : defaultValue;
 		}
 	}
 }

@@ -23,11 +23,6 @@ namespace UnityEngine
 			set { objectName = value; }
 		}
 
-		public int GetInstanceID()
-		{
-			return instanceId;
-		}
-
 		public override string ToString()
 		{
 			return name + " (" + GetType().Name + ")";
@@ -510,11 +505,6 @@ namespace UnityEngine
 		{
 			return EngineLoop.StartCoroutine(this, routine);
 		}
-
-		public void StopAllCoroutines()
-		{
-			EngineLoop.StopCoroutines(this);
-		}
 	}
 
 	public class Transform : Component, IEnumerable
@@ -545,11 +535,6 @@ namespace UnityEngine
 		public int childCount
 		{
 			get { return children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return children[index];
 		}
 
 		/// <summary>World position: the parent's position plus the local offset (no rotation or scale).</summary>

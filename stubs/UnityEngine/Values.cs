@@ -22,11 +22,6 @@ namespace UnityEngine
 		{
 		}
 
-		public static Vector3 zero
-		{
-			get { return new Vector3(0f, 0f, 0f); }
-		}
-
 		public static Vector3 one
 		{
 			get { return new Vector3(1f, 1f, 1f); }
@@ -234,12 +229,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random generator = new System.Random(0);
-
-		public static void InitState(int seed)
-		{
-			generator = new System.Random(seed);
-		}
+		static readonly System.Random generator = new System.Random(0);
 
 		/// <summary>min inclusive, max exclusive; a max not above min gives min.</summary>
 		public static int Range(int min, int max)
