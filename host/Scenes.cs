@@ -140,7 +140,6 @@ public static partial class Scenes
 		gm.onlineSubMenu = BuildOnline(root.transform);
 		BuildMenuChrome(root.transform, gm, mainMenu);
 
-		Obj("Analytics", root.transform).AddComponent<TestAnalytics>();
 		VersionChecker version = Obj("Version", root.transform).AddComponent<VersionChecker>();
 		version.versionLabel = version.gameObject.AddComponent<UILabel>();
 

@@ -16,8 +16,10 @@ public class AnalyticsTests
 	{
 		sent.Clear();
 		Game.Start();
-		// TestAnalytics, on start.
-		Assert.Equal("design dismembersTotal 1", sent[^1]);
+		Assert.Empty(sent);
+		new UnityEngine.GameObject("Analytics").AddComponent<TestAnalytics>();
+		GameHost.Step();
+		Assert.Equal(new[] { "design dismembersTotal 1" }, sent);
 		Story();
 		Assert.Contains("design 1Fight:Story 1", sent);
 		Assert.Contains("progression Start Jack 0", sent);
@@ -69,6 +71,6 @@ public class AnalyticsTests
 		}
 		sent.Clear();
 		Game.Do("quitfight");
-		Assert.Empty(sent.FindAll(e => e.Contains("Click") || e.Contains("Use ")));
+		Assert.Empty(sent);
 	}
 }
