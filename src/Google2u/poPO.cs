@@ -64,7 +64,6 @@ namespace Google2u
 			{ rowIds.title_online, "Tryb online" },
 			{ rowIds.title_challenge, "Wyzwania" },
 			{ rowIds.title_howtoplay, "Jak grać" },
-			{ rowIds.title_exit, "Czy na pewno chcesz wyjść z gry?" },
 			{ rowIds.scenario1, "Ostatni Kurort" },
 			{ rowIds.scenario2, "Sala treningowa" },
 			{ rowIds.scenario3, "Krwawolandia" },
