@@ -44,13 +44,13 @@ public static partial class Scenes
 		ufe.aiInfo.difficultySettings = difficulties.ToArray();
 		ufe.moves = new[]
 		{
-			Move("Punch", InputControlType.ActionX),
-			Move("Kick", InputControlType.ActionA),
-			Move("Uppercut", InputControlType.ActionY),
-			Move("Lunge", InputControlType.DPadRight, InputControlType.ActionB),
-			Move("Sweep", InputControlType.DPadDown),
-			Move("Guts", InputControlType.RightTrigger),
-			Move("Heal", InputControlType.LeftBumper, InputControlType.RightBumper),
+			Move("Punch", 20f, InputControlType.ActionX),
+			Move("Kick", 25f, InputControlType.ActionA),
+			Move("Uppercut", 35f, InputControlType.ActionY),
+			Move("Lunge", 30f, InputControlType.DPadRight, InputControlType.ActionB),
+			Move("Sweep", 25f, InputControlType.DPadDown),
+			Move("Guts", 0f, InputControlType.RightTrigger),
+			Move("Heal", 0f, InputControlType.LeftBumper, InputControlType.RightBumper),
 		};
 		ufe.moves[4].hit.knockDown = true;
 		ufe.moves[5].gutsMove = true;
@@ -75,9 +75,9 @@ public static partial class Scenes
 		return true;
 	}
 
-	static MoveInfo Move(string name, params InputControlType[] buttons)
+	static MoveInfo Move(string name, float gaugeGain, params InputControlType[] buttons)
 	{
-		return new MoveInfo { moveName = name, buttons = buttons };
+		return new MoveInfo { moveName = name, gaugeGain = gaugeGain, buttons = buttons };
 	}
 
 	/// <summary>Sets a private inspector field, as the editor does.</summary>
@@ -123,9 +123,18 @@ public static partial class Scenes
 		GameHost.commands["quick"] = Quick;
 		GameHost.commands["hold"] = Hold;
 		GameHost.commands["state"] = State;
-		GameHost.commands["dismember"] = words => Fight(words, (ufe, player) => ufe.FireDismember(player.myInfo, Limb(words), true));
-		GameHost.commands["heal"] = words => Fight(words, (ufe, player) => ufe.FireHeal(player.myInfo, Limb(words), true));
-		GameHost.commands["hit"] = words => Fight(words, (ufe, player) => ufe.FireHit(null, HitMove(player, words), player.myInfo));
+		GameHost.commands["dismember"] = words => Fight(words, (ufe, player) => OnLimb(player, Limb(words), true, fightUsage, () => ufe.FireDismember(player.myInfo, Limb(words), true)));
+		GameHost.commands["heal"] = words => Fight(words, (ufe, player) => OnLimb(player, Limb(words), false, fightUsage, () => ufe.FireHeal(player.myInfo, Limb(words), true)));
+		GameHost.commands["hit"] = words => Fight(words, (ufe, player) =>
+		{
+			MoveInfo move = HitMove(player, words);
+			if (move == null)
+			{
+				Console.WriteLine(fightUsage);
+				return;
+			}
+			ufe.FireHit(null, move, player.myInfo);
+		});
 		GameHost.commands["gutsmove"] = words => Fight(words, (ufe, player) => ufe.FireGutsMove(Array.Find(player.myMoveSetScript.moves, m => m.gutsMove), player.myInfo));
 		GameHost.commands["gutsstart"] = words => Fight(words, (ufe, player) => ufe.FireGutsPanelStart(player.myInfo));
 		GameHost.commands["gutsend"] = words => Fight(words, (ufe, player) => ufe.FireGutsPanelEnd(player.myInfo));
@@ -168,12 +177,27 @@ public static partial class Scenes
 		return words.Length > 2 && Enum.TryParse(words[2], true, out limb) ? limb : Members.None;
 	}
 
-	/// <summary>The named move of the attacker's list, else the one it is doing, else its first.</summary>
+	/// <summary>
+	/// Fires when the fighter has the limb (or, for has false, has lost it), as the engine takes
+	/// only a limb that is there and heals only one that is lost; an unknown limb prints the usage.
+	/// </summary>
+	static void OnLimb(ControlsScript player, Members limb, bool has, string usage, Action fire)
+	{
+		if (limb == Members.None)
+		{
+			Console.WriteLine(usage);
+		}
+		else if (player.HasLimb(limb) == has)
+		{
+			fire();
+		}
+	}
+
+	/// <summary>The named move of the attacker's list (null if it has none), else the one it is doing, else its first.</summary>
 	static MoveInfo HitMove(ControlsScript attacker, string[] words)
 	{
 		MoveInfo[] moves = attacker.myMoveSetScript.moves;
-		MoveInfo named = words.Length > 2 ? Array.Find(moves, m => m.moveName.ToLowerInvariant() == words[2]) : null;
-		return named ?? attacker.currentMove ?? moves[0];
+		return words.Length > 2 ? Array.Find(moves, m => m.moveName.ToLowerInvariant() == words[2]) : attacker.currentMove ?? moves[0];
 	}
 
 	/// <summary>hold [p2] right+x N: holds the controls for N steps, then lets go for one step.</summary>
@@ -234,7 +258,7 @@ public static partial class Scenes
 		GameHost.Run(0.5f);
 	}
 
-	/// <summary>Each fighter: limbs, stance, state and last move, guts choices, blood, U-points, skin.</summary>
+	/// <summary>Each fighter: limbs, stance, state and last move, guts choices, blood, U-points, gauge, skin colours.</summary>
 	static string FightState()
 	{
 		UFE ufe = UnityEngine.Object.FindObjectOfType<UFE>();
@@ -253,12 +277,17 @@ public static partial class Scenes
 					limbs.Add(limb.ToString());
 				}
 			}
-			int scheme = Singleton<FlowControl>.instance.selectedAltColor[p.playerNum - 1];
-			text.AppendFormat("P{0} {1} ({2}): limbs={3} stance={4} state={5}{6} move={7} pos={8} toDismember={9} toBlock={10} blood={11} limbsRemoved={12} upoints={13} skin={14}",
+			// The scheme's colours as the model's body material holds them.
+			ProceduralMaterial body = (ProceduralMaterial)p.character.GetComponentInChildren<Renderer>().materials[0];
+			string skin = body.GetProceduralFloat("AltColor") != 1f ? "default" : string.Join("/", Array.ConvertAll(new[] { "Color1", "Color2", "Color3" }, input =>
+			{
+				Color c = body.GetProceduralColor(input);
+				return string.Format("#{0:X2}{1:X2}{2:X2}", Mathf.RoundToInt(c.r * 255f), Mathf.RoundToInt(c.g * 255f), Mathf.RoundToInt(c.b * 255f));
+			}));
+			text.AppendFormat("P{0} {1} ({2}): limbs={3} stance={4} state={5}{6} move={7} pos={8} toDismember={9} toBlock={10} blood={11} limbsRemoved={12} upoints={13} gauge={14}/{15} skin={16}",
 				p.playerNum, p.myInfo.characterName, p.isIA ? "AI" : "pad", limbs.Count > 0 ? string.Join("+", limbs) : "none", p.currentStance, p.currentState,
 				p.gutsFrozen ? " guts-panel" : "", p.myMoveSetScript.lastMove.Length > 0 ? p.myMoveSetScript.lastMove : "-", p.transform.position,
-				p.memberToDismember, p.memberToBlock, p.bloodLost, p.limbsRemoved, p.myInfo.currentUPoint,
-				scheme >= 0 ? p.character.GetComponent<ChangeSkinHelper>().altColorManager.GetColorGrpName(scheme) : "default");
+				p.memberToDismember, p.memberToBlock, p.bloodLost, p.limbsRemoved, p.myInfo.currentUPoint, p.myInfo.currentGaugePoints, p.myInfo.maxGaugePoints, skin);
 			foreach (AttachedSkinObjects pivot in p.character.GetComponentsInChildren<AttachedSkinObjects>())
 			{
 				foreach (Transform child in pivot.transform)

@@ -64,7 +64,7 @@ public static partial class Scenes
 
 	static void AddHazardCommands()
 	{
-		// A hazard takes the fighter's limb.
+		// A hazard of the running set takes the fighter's limb, if it is there.
 		GameHost.commands["hazard"] = words => Fight(words, (ufe, player) =>
 		{
 			HazardIDS id;
@@ -74,8 +74,11 @@ public static partial class Scenes
 				Console.WriteLine(hazardUsage);
 				return;
 			}
-			ufe.FireHazardDismemberType(player.myInfo, player.opControlsScript.myInfo, limb, DismemberType.HazardHit, id);
-			ufe.FireDismember(player.myInfo, limb, false);
+			if (player.HasLimb(limb) && Array.Exists(player.hazardManager.GetComponentsInChildren<HazardScript>(), h => h.hazardInfo.hazardID == id))
+			{
+				ufe.FireHazardDismemberType(player.myInfo, player.opControlsScript.myInfo, limb, DismemberType.HazardHit, id);
+				ufe.FireDismember(player.myInfo, limb, false);
+			}
 		});
 		GameHost.commands["pause"] = words => OnHazards(manager => manager.ONPause());
 		GameHost.commands["resume"] = words => OnHazards(manager => manager.ONResume());

@@ -200,7 +200,8 @@ public class FightTests
 		QuickStart("multi");
 		ControlsScript p1 = P(1), p2 = P(2);
 		BloodOptions blood = UFE.config.bloodOptions;
-		Game.Do("dismember p2 legleft");
+		// A lost or unknown limb, or a hazard not in the running set, takes nothing.
+		Game.Do("dismember p2 legleft", "dismember p2 legleft", "dismember p2 foo", "hazard p2 saw1 legleft", "hazard p2 laser armleft");
 		Assert.Equal(1, p1.limbsRemoved);
 		Assert.Equal(blood.dismemberBloodValue, p2.bloodLost);
 		Game.Do("hit p1 punch", "hit p1 guts");
@@ -213,6 +214,19 @@ public class FightTests
 		Assert.Equal(before + 2 * blood.hitPerSecondBloodValue, p2.bloodLost);
 		Assert.Equal(0, p1.bloodLost);
 		Assert.Equal(1, p1.roundsWon);
+	}
+
+	[Fact]
+	public void LandedMovesFillTheGaugeAndOnlyAFullGaugeStartsThePadsGutsMove()
+	{
+		QuickStart("multi");
+		ControlsScript p1 = P(1);
+		Game.Do("hit p1 punch", "hit p1 uppercut", "rt");
+		Assert.Equal(55f, p1.myInfo.currentGaugePoints);
+		Assert.Equal("", p1.myMoveSetScript.lastMove);
+		Game.Do("hit p1 uppercut", "hit p1 uppercut", "rt");
+		Assert.Equal("Guts", p1.myMoveSetScript.lastMove);
+		Assert.Equal(0f, p1.myInfo.currentGaugePoints);
 	}
 
 	[Fact]

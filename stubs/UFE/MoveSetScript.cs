@@ -20,6 +20,8 @@ public class MoveInfo
 	public int currentFrame;
 	public bool gutsMove;
 	public bool isHeal;
+	/// <summary>What the move adds to the attacker's gauge when it lands.</summary>
+	public float gaugeGain;
 	/// <summary>The stances that the move set takes when the move ends.</summary>
 	public StanceChange[] stanceChanges = new StanceChange[0];
 	public Hit hit = new Hit();

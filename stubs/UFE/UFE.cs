@@ -295,9 +295,13 @@ public class UFE : MonoBehaviour
 		controls.currentNumberOfLimbs = controls.UpdateCurrentNumberOfLimbs();
 	}
 
-	/// <summary>The player's move lands on the opponent: stunned for the hit's time, down if it knocks down.</summary>
+	/// <summary>
+	/// The player's move lands on the opponent: stunned for the hit's time, down if it knocks down;
+	/// the move's gauge gain fills the player's gauge up to its maximum.
+	/// </summary>
 	public void FireHit(HitBox strokeHitBox, MoveInfo move, GutsCharacterInfo player)
 	{
+		player.currentGaugePoints = Math.Min(player.currentGaugePoints + move.gaugeGain, player.maxGaugePoints);
 		ControlsScript defender = Other(player);
 		defender.currentHit = move.hit;
 		defender.myHitBoxesScript.isHit = true;

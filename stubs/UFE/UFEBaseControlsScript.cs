@@ -144,7 +144,8 @@ public class UFEBaseControlsScript : MonoBehaviour
 	/// <summary>
 	/// The engine's step for this fighter: facing and distance to the opponent (0 to 1 of the
 	/// round's maxDistance), inputs, then the running move (which ends after its frames) and the
-	/// stored one (which starts when none runs, or lapses), then stun time.
+	/// stored one (which starts when none runs, a guts move spending the gauge, or lapses), then
+	/// stun time.
 	/// </summary>
 	internal void DoFixedUpdate()
 	{
@@ -172,6 +173,7 @@ public class UFEBaseControlsScript : MonoBehaviour
 				myMoveSetScript.PlayMove(currentMove);
 				if (currentMove.gutsMove)
 				{
+					myInfo.currentGaugePoints = 0f;
 					ufe.FireGutsMove(currentMove, myInfo);
 				}
 			}
