@@ -67,22 +67,22 @@ public sealed class StagesPanel : IGoogle2uDB
 	{
 		Rows.Add(new StagesPanelRow("LastResort_0", "4", "3"));
 		Rows.Add(new StagesPanelRow("LastResort_1", "3", "2"));
-		Rows.Add(new StagesPanelRow("LastResort_2", "1", "1"));
-		Rows.Add(new StagesPanelRow("Goryland_0", "5", "4"));
+		Rows.Add(new StagesPanelRow("LastResort_2", "2", "1"));
+		Rows.Add(new StagesPanelRow("Goryland_0", "4", "4"));
 		Rows.Add(new StagesPanelRow("Goryland_1", "3", "3"));
 		Rows.Add(new StagesPanelRow("Goryland_2", "2", "3"));
 		Rows.Add(new StagesPanelRow("VIPGig_0", "4", "3"));
-		Rows.Add(new StagesPanelRow("VIPGig_1", "2", "2"));
-		Rows.Add(new StagesPanelRow("VIPGig_2", "1", "2"));
-		Rows.Add(new StagesPanelRow("CrimsonStreet_0", "5", "4"));
-		Rows.Add(new StagesPanelRow("CrimsonStreet_1", "4", "3"));
+		Rows.Add(new StagesPanelRow("VIPGig_1", "3", "2"));
+		Rows.Add(new StagesPanelRow("VIPGig_2", "2", "2"));
+		Rows.Add(new StagesPanelRow("CrimsonStreet_0", "4", "4"));
+		Rows.Add(new StagesPanelRow("CrimsonStreet_1", "3", "3"));
 		Rows.Add(new StagesPanelRow("CrimsonStreet_2", "2", "1"));
-		Rows.Add(new StagesPanelRow("WinterHouse_0", "3", "4"));
-		Rows.Add(new StagesPanelRow("WinterHouse_1", "2", "2"));
-		Rows.Add(new StagesPanelRow("WinterHouse_2", "1", "1"));
-		Rows.Add(new StagesPanelRow("TroningStage_0", "2", "2"));
-		Rows.Add(new StagesPanelRow("TroningStage_1", "1", "1"));
-		Rows.Add(new StagesPanelRow("TroningStage_2", "0", "1"));
+		Rows.Add(new StagesPanelRow("WinterHouse_0", "4", "4"));
+		Rows.Add(new StagesPanelRow("WinterHouse_1", "3", "2"));
+		Rows.Add(new StagesPanelRow("WinterHouse_2", "2", "1"));
+		Rows.Add(new StagesPanelRow("TroningStage_0", "4", "2"));
+		Rows.Add(new StagesPanelRow("TroningStage_1", "3", "1"));
+		Rows.Add(new StagesPanelRow("TroningStage_2", "2", "1"));
 	}
 
 	private class NestedStagesPanel
