@@ -53,12 +53,14 @@ public class FlowControl : Singleton<FlowControl>
         if (instance == this)
         {
             SceneManager.sceneLoaded += SignAnalytics;
+            SceneManager.sceneLoaded += SceneLoaded;
         }
     }
 
     void OnDestroy()
     {
         SceneManager.sceneLoaded -= SignAnalytics;
+        SceneManager.sceneLoaded -= SceneLoaded;
     }
 
     /// <summary>
@@ -67,6 +69,18 @@ public class FlowControl : Singleton<FlowControl>
     void SignAnalytics(Scene _scene, LoadSceneMode _mode)
     {
         GetComponent<GutsAnalytics>().SignEvents();
+    }
+
+    /// <summary>
+    /// A scene other than a fight once the intro has passed (the menu after a fight or after an
+    /// online match): with no end screen, the return state is ReturnMenu.
+    /// </summary>
+    void SceneLoaded(Scene _scene, LoadSceneMode _mode)
+    {
+        if (FindObjectOfType<UFE>() == null && introPassed)
+        {
+            FireOnNewState(MenuStates.ReturnMenu);
+        }
     }
 
     public GutsPlayerManager gutsPlayerManager

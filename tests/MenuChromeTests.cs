@@ -62,4 +62,14 @@ public class MenuChromeTests
 		Game.Do("wait 1");
 		Assert.Equal(Text("btn_hazardonly"), chrome.stageSelectTitle.text);
 	}
+
+	[Fact]
+	public void BackFromAFightTheMenuShowsItsHeaderAndHidesTheIntro()
+	{
+		Game.Start();
+		Game.Do("start", "quick single", "quitfight");
+		UI_MenuManager chrome = Game.Find<UI_MenuManager>();
+		Assert.True(chrome.headerAnim.GetBool("interface_on"));
+		Assert.False(chrome.introObjs[0].activeSelf);
+	}
 }
