@@ -96,16 +96,11 @@ public static partial class Scenes
 				tutorial.CompleteTutorial();
 			}
 		};
-		// The end screen's Continue in story mode: the next opponent's fight.
+		// The end screen's Continue in story mode.
 		GameHost.commands["continue"] = words =>
 		{
-			FlowControl flow = FlowControl.Instance;
-			if (flow.gameMode == GameModeType.SinglePlayer_StoryMode && !flow.endingStoryMode)
-			{
-				flow.storyModeSection++;
-				flow.StartGameStoryMode();
-				GameHost.Run(0.5f);
-			}
+			FlowControl.Instance.ContinueStoryMode();
+			GameHost.Run(0.5f);
 		};
 		Func<string> state = HazardsState;
 		if (!ScreenPrinter.extras.Contains(state))

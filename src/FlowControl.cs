@@ -37,6 +37,7 @@ public class FlowControl : Singleton<FlowControl>
     public Stages[] storyModeStages = new Stages[] { Stages.LastResort, Stages.Goryland, Stages.VIPGig, Stages.CrimsonStreet, Stages.WinterHouse };
     public Characters[] storyModeOpponents = new Characters[0];
     public int storyModeSection;
+    bool storyModeFightWon;
 
     AIDifficultyLevel difficulty = AIDifficultyLevel.Normal;
 
@@ -72,14 +73,33 @@ public class FlowControl : Singleton<FlowControl>
     }
 
     /// <summary>
-    /// A scene other than a fight once the intro has passed (the menu after a fight or after an
-    /// online match): with no end screen, the return state is ReturnMenu.
+    /// In a gameplay scene FlowControl hears who wins the fight. Any other scene once the intro has
+    /// passed (the menu after a fight or after an online match): with no end screen, the return
+    /// state is ReturnMenu.
     /// </summary>
     void SceneLoaded(Scene _scene, LoadSceneMode _mode)
     {
-        if (FindObjectOfType<UFE>() == null && introPassed)
+        UFE ufe = FindObjectOfType<UFE>();
+        if (ufe != null)
+        {
+            ufe.OnGameEnds += FightEnds;
+        }
+        else if (introPassed)
         {
             FireOnNewState(MenuStates.ReturnMenu);
+        }
+    }
+
+    /// <summary>
+    /// Player 1 winning the last story fight completes story mode with that character.
+    /// </summary>
+    void FightEnds(GutsCharacterInfo _winner, GutsCharacterInfo _loser)
+    {
+        storyModeFightWon = _winner.playerNum == 1;
+        if (storyModeFightWon && gameMode == GameModeType.SinglePlayer_StoryMode && endingStoryMode)
+        {
+            PlayerPrefs.SetInt("storyModeCompleted_" + selectedCharP1, 1);
+            PlayerPrefs.Save();
         }
     }
 
@@ -288,9 +308,23 @@ public class FlowControl : Singleton<FlowControl>
 
     public void StartGameStoryMode()
     {
+        storyModeFightWon = false;
         selectedCharP2 = storyModeOpponents[storyModeSection];
         selectedStage = storyModeStages[storyModeSection % storyModeStages.Length];
         StartGame();
+    }
+
+    /// <summary>
+    /// The end screen's Continue in story mode: the next opponent's fight, once player 1 has won
+    /// the one that just ended.
+    /// </summary>
+    public void ContinueStoryMode()
+    {
+        if (gameMode == GameModeType.SinglePlayer_StoryMode && storyModeFightWon && !endingStoryMode)
+        {
+            storyModeSection++;
+            StartGameStoryMode();
+        }
     }
 
     public void GoToExtras()

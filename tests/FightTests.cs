@@ -90,6 +90,26 @@ public class FightTests
 		}
 	}
 
+	/// <summary>Continue moves on after a win only; the last win marks the character on story mode's character select.</summary>
+	[Fact]
+	public void StoryModeMovesOnAfterAWinAndItsLastWinIsSaved()
+	{
+		Game.Start();
+		Game.Do("start", "confirm", "confirm", "wait 1.5", "confirm", "wait 4", "gameend p1", "continue");
+		Assert.Equal(Characters.Svet, P(2).myInfo.characterID);
+		Game.Do("gameend p2", "continue");
+		Assert.Equal(1, FlowControl.Instance.storyModeSection);
+		FlowControl.Instance.storyModeSection = 7;
+		FlowControl.Instance.StartGameStoryMode();
+		Game.Do("wait 0.1", "gameend p1");
+		Game.Start(true);
+		Game.Do("start", "confirm", "confirm", "wait 1.5");
+		GameObject mark = Game.Find<UI_CharSelectScreen>().storyCharSelectStats[0].storyModeCompleted;
+		Assert.True(mark.activeSelf);
+		Game.Do("right");
+		Assert.False(mark.activeSelf);
+	}
+
 	/// <summary>Arms pick a group of four stances, legs one within it: every combination has its own.</summary>
 	[Fact]
 	public void DismemberAndHealReachAllSixteenStancesAndAHealMoveDefersTheChange()
