@@ -88,11 +88,11 @@ public static class ScreenPrinter
 			List<string> states = new List<string>();
 			foreach (AnimatorControllerParameter parameter in animator.parameters)
 			{
-				if (parameter.type == AnimatorControllerParameterType.Int || parameter.type == AnimatorControllerParameterType.Float)
+				if (parameter.type == AnimatorControllerParameterType.Int)
 				{
-					if (animator.GetFloat(parameter.nameHash) != 0f)
+					if (animator.GetInteger(parameter.nameHash) != 0)
 					{
-						states.Add(parameter.name + "=" + animator.GetFloat(parameter.nameHash));
+						states.Add(parameter.name + "=" + animator.GetInteger(parameter.nameHash));
 					}
 				}
 				else if (animator.GetBool(parameter.nameHash))

@@ -1,4 +1,5 @@
 using InControl;
+using UnityEngine;
 
 /// <summary>
 /// A fighter's input from its player's pad: the d-pad and left stick give the two axes, the face
@@ -15,8 +16,8 @@ public class GutsInputController : AbstractInputController
 
     float Direction(InputControlType positivePad, InputControlType positiveStick, InputControlType negativePad, InputControlType negativeStick)
     {
-        float positive = System.Math.Max(Value(positivePad), Value(positiveStick));
-        float negative = System.Math.Max(Value(negativePad), Value(negativeStick));
+        float positive = Mathf.Max(Value(positivePad), Value(positiveStick));
+        float negative = Mathf.Max(Value(negativePad), Value(negativeStick));
         return positive - negative;
     }
 

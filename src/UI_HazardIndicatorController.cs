@@ -13,7 +13,6 @@ public class UI_HazardIndicatorController : MonoBehaviour
     HazardScript hazard;
     float limitX;
     float limitY;
-    float minDistance;
     float maxDistance;
     float arrowMinDistance;
     float maxRadius;
@@ -25,7 +24,6 @@ public class UI_HazardIndicatorController : MonoBehaviour
         // Half the screen, less the offset, in viewport units from the centre.
         limitX = _camxMax / 2f - _limitX;
         limitY = _camyMax / 2f - _limitY;
-        minDistance = _minDistance;
         maxDistance = _maxDistance;
         arrowMinDistance = _arrowMinDistance;
         maxRadius = _maxRadius;
@@ -49,7 +47,7 @@ public class UI_HazardIndicatorController : MonoBehaviour
         Vector3 offset = HazardPosition() - Camera.main.transform.position;
         float radius = maxRadius > 0f ? maxRadius : maxDistance;
         transform.localPosition = new Vector3(Mathf.Clamp(offset.x / radius, -limitX, limitX), Mathf.Clamp(offset.y / radius, -limitY, limitY), 0f);
-        float distance = System.Math.Min(Vector3.Distance(HazardPosition(), ufe.GetPlayer1ControlsScript().transform.position), Vector3.Distance(HazardPosition(), ufe.GetPlayer2ControlsScript().transform.position));
+        float distance = Mathf.Min(Vector3.Distance(HazardPosition(), ufe.GetPlayer1ControlsScript().transform.position), Vector3.Distance(HazardPosition(), ufe.GetPlayer2ControlsScript().transform.position));
         if (arrow != null)
         {
             arrow.SetActive(distance > arrowMinDistance);

@@ -44,14 +44,11 @@ public class UISprite : MonoBehaviour
 	}
 }
 
+/// <summary>There is nothing to lay out.</summary>
 public class UITable : MonoBehaviour
 {
-	/// <summary>Counts the layouts asked for; there is nothing to lay out.</summary>
-	public int repositions;
-
 	public void Reposition()
 	{
-		repositions++;
 	}
 }
 

@@ -63,7 +63,6 @@ public class MoveSetScript : MonoBehaviour
 	public BasicMoves basicMoves = new BasicMoves();
 	public CombatStances currentStance;
 	public string currentAnimation = string.Empty;
-	public float animationSpeed = 1f;
 	/// <summary>The last move that started, for the screen.</summary>
 	public string lastMove = string.Empty;
 	/// <summary>Animation lengths in seconds; an animation not listed lasts this long.</summary>
@@ -105,21 +104,15 @@ public class MoveSetScript : MonoBehaviour
 	public void PlayBasicMove(BasicMoveInfo basicMove)
 	{
 		currentAnimation = basicMove.name;
-		animationSpeed = 1f;
 	}
 
 	public void PlayMove(MoveInfo move)
 	{
 		currentAnimation = lastMove = move.moveName;
-		animationSpeed = 1f;
 	}
 
 	public void SetAnimationSpeed(string animationName, float speed)
 	{
-		if (currentAnimation == animationName)
-		{
-			animationSpeed = speed;
-		}
 	}
 
 	public float GetAnimationLenght(string animationName)
@@ -145,7 +138,6 @@ public class PhysicsScript : MonoBehaviour
 	public float jumpSpeed = 8f;
 	public float gravity = 20f;
 	public float verticalSpeed;
-	public int jumps;
 
 	public void Move(int mirror, int direction)
 	{
@@ -162,7 +154,6 @@ public class PhysicsScript : MonoBehaviour
 		isTakingOff = false;
 		isGrounded = false;
 		verticalSpeed = jumpSpeed;
-		jumps++;
 		FindObjectOfType<UFE>().FireJump(controls.myInfo);
 	}
 

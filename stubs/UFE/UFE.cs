@@ -412,14 +412,6 @@ public class UFE : MonoBehaviour
 		}
 	}
 
-	public void FireOpponentAdded(ControlsScript controlsScript)
-	{
-		if (OnOpponentAdded != null)
-		{
-			OnOpponentAdded(controlsScript);
-		}
-	}
-
 	public void FireJump(GutsCharacterInfo player)
 	{
 		if (OnJump != null)

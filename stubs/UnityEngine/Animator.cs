@@ -1,5 +1,5 @@
 // Stand-in for Unity's Animator: no animation is played. It keeps the parameters that the scripts set
-// (bools, ints, floats, triggers until they are reset) so that the host and the tests can read what
+// (bools, ints, triggers until they are reset) so that the host and the tests can read what
 // the UI asked for, and like Unity it forgets them when it is disabled. A trigger can be given a
 // state to enter on a layer (the part of an Animator Controller asset that GetCurrentAnimatorStateInfo reads).
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ namespace UnityEngine
 {
 	public enum AnimatorControllerParameterType
 	{
-		Float = 1,
 		Int = 3,
 		Bool = 4,
 		Trigger = 9
@@ -98,11 +97,6 @@ namespace UnityEngine
 			Set(id, AnimatorControllerParameterType.Bool, value ? 1f : 0f);
 		}
 
-		public void SetBool(string name, bool value)
-		{
-			SetBool(StringToHash(name), value);
-		}
-
 		/// <summary>True for a bool that is set, or a trigger that has not been reset.</summary>
 		public bool GetBool(int id)
 		{
@@ -119,11 +113,6 @@ namespace UnityEngine
 			Set(id, AnimatorControllerParameterType.Int, value);
 		}
 
-		public void SetInteger(string name, int value)
-		{
-			SetInteger(StringToHash(name), value);
-		}
-
 		public int GetInteger(int id)
 		{
 			return (int)Get(id);
@@ -132,16 +121,6 @@ namespace UnityEngine
 		public int GetInteger(string name)
 		{
 			return GetInteger(StringToHash(name));
-		}
-
-		public void SetFloat(int id, float value)
-		{
-			Set(id, AnimatorControllerParameterType.Float, value);
-		}
-
-		public float GetFloat(int id)
-		{
-			return Get(id);
 		}
 
 		public void SetTrigger(int id)
@@ -165,11 +144,6 @@ namespace UnityEngine
 			{
 				values[id] = 0f;
 			}
-		}
-
-		public void ResetTrigger(string name)
-		{
-			ResetTrigger(StringToHash(name));
 		}
 
 		/// <summary>Controller data: setting the trigger enters the named state on the layer.</summary>

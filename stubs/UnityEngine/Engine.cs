@@ -60,16 +60,6 @@ namespace UnityEngine
 			Write(LogType.Error, message == null ? "Null" : message.ToString(), string.Empty);
 		}
 
-		public static void LogFormat(string format, params object[] args)
-		{
-			Write(LogType.Log, string.Format(CultureInfo.InvariantCulture, format, args), string.Empty);
-		}
-
-		public static void LogFormat(LogType logType, string format, params object[] args)
-		{
-			Write(logType, string.Format(CultureInfo.InvariantCulture, format, args), string.Empty);
-		}
-
 		public static void LogException(Exception exception)
 		{
 			Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? string.Empty);
@@ -118,7 +108,6 @@ namespace UnityEngine
 
 	public sealed class Coroutine : YieldInstruction
 	{
-		internal bool done;
 	}
 
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
@@ -192,13 +181,11 @@ namespace UnityEngine
 
 	/// <summary>
 	/// Legacy Substance material: it keeps the values of the procedural properties it was made
-	/// with; RebuildTextures counts the rebuilds instead of drawing.
+	/// with; RebuildTextures draws nothing.
 	/// </summary>
 	public sealed class ProceduralMaterial : Material
 	{
 		Dictionary<string, object> properties = new Dictionary<string, object>();
-
-		public int rebuilds;
 
 		public ProceduralMaterial(string name, params string[] propertyNames) : base(null)
 		{
@@ -244,7 +231,6 @@ namespace UnityEngine
 
 		public void RebuildTextures()
 		{
-			rebuilds++;
 		}
 
 		internal override Material Instance()

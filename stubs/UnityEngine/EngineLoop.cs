@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop: the part of the engine that calls the scripts' messages
-// (Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnDisable, OnDestroy), runs Invoke and
+// (Awake, OnEnable, Start, FixedUpdate, Update, OnDisable, OnDestroy), runs Invoke and
 // coroutines in game time, destroys objects and loads scenes. Not Unity itself. The host calls
 // Boot once and Step for every fixed step of 1/60 s; it builds each scene in SceneBuilder.
 using System;
@@ -34,15 +34,7 @@ namespace UnityEngine
 		class Routine
 		{
 			public MonoBehaviour owner;
-			public Stack<IEnumerator> stack = new Stack<IEnumerator>();
-			public long due;
-			public Coroutine handle;
-			public Coroutine waitingFor;
-		}
-
-		class PendingDestroy
-		{
-			public Object target;
+			public IEnumerator routine;
 			public long due;
 		}
 
@@ -50,7 +42,7 @@ namespace UnityEngine
 
 		static readonly List<Routine> routines = new List<Routine>();
 
-		static readonly List<PendingDestroy> destroys = new List<PendingDestroy>();
+		static readonly List<Object> destroys = new List<Object>();
 
 		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
@@ -80,7 +72,7 @@ namespace UnityEngine
 			LoadSceneNow(firstScene);
 		}
 
-		/// <summary>One fixed step and one frame: Start, FixedUpdate, Update, Invoke, coroutines, LateUpdate, destroys, scene load.</summary>
+		/// <summary>One fixed step and one frame: Start, FixedUpdate, Update, Invoke, coroutines, destroys, scene load.</summary>
 		public static void Step()
 		{
 			RunStarts();
@@ -89,7 +81,6 @@ namespace UnityEngine
 			Broadcast("Update");
 			RunInvokes();
 			RunRoutines();
-			Broadcast("LateUpdate");
 			RunDestroys();
 			if (pendingScene != null)
 			{
@@ -281,11 +272,7 @@ namespace UnityEngine
 					if (behaviour != null && behaviour.live && !behaviour.started && !behaviour.destroyed && !DestroyedThisStep(behaviour))
 					{
 						behaviour.started = true;
-						object result = Send(behaviour, "Start");
-						if (result is IEnumerator && behaviour is MonoBehaviour)
-						{
-							StartCoroutine((MonoBehaviour)behaviour, (IEnumerator)result);
-						}
+						Send(behaviour, "Start");
 					}
 				}
 			}
@@ -294,19 +281,15 @@ namespace UnityEngine
 		/// <summary>Like Unity, an object destroyed before its first update (a duplicate destroying itself in Awake) gets no Start.</summary>
 		static bool DestroyedThisStep(Behaviour behaviour)
 		{
-			foreach (PendingDestroy pending in destroys)
+			foreach (Object pending in destroys)
 			{
-				if (pending.due > frame)
-				{
-					continue;
-				}
-				if (pending.target == (object)behaviour)
+				if (pending == (object)behaviour)
 				{
 					return true;
 				}
 				for (Transform t = behaviour.transform; t != null; t = t.parent)
 				{
-					if (pending.target == (object)t.gameObject)
+					if (pending == (object)t.gameObject)
 					{
 						return true;
 					}
@@ -359,26 +342,24 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a message if the script has it; an exception is logged and the loop goes on, as in Unity.</summary>
-		static object Send(Behaviour behaviour, string message)
+		static void Send(Behaviour behaviour, string message)
 		{
 			MethodInfo method = FindMethod(behaviour.GetType(), message);
-			if (method == null)
+			if (method != null)
 			{
-				return null;
+				Call(behaviour, method);
 			}
-			return Call(behaviour, method);
 		}
 
-		static object Call(Behaviour behaviour, MethodInfo method)
+		static void Call(Behaviour behaviour, MethodInfo method)
 		{
 			try
 			{
-				return method.Invoke(behaviour, null);
+				method.Invoke(behaviour, null);
 			}
 			catch (TargetInvocationException e)
 			{
 				Debug.LogException(e.InnerException);
-				return null;
 			}
 		}
 
@@ -428,70 +409,37 @@ namespace UnityEngine
 		{
 			Routine r = new Routine();
 			r.owner = owner;
-			r.handle = new Coroutine();
-			r.stack.Push(routine);
+			r.routine = routine;
 			routines.Add(r);
 			Advance(r);
-			return r.handle;
+			return new Coroutine();
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner)
 		{
-			foreach (Routine r in routines.ToArray())
-			{
-				if (r.owner == (object)owner)
-				{
-					routines.Remove(r);
-					r.handle.done = true;
-				}
-			}
+			routines.RemoveAll(r => r.owner == (object)owner);
 		}
 
 		/// <summary>Moves a routine on to its next wait, or ends it.</summary>
 		static void Advance(Routine r)
 		{
-			while (r.stack.Count > 0)
+			bool more;
+			try
 			{
-				IEnumerator top = r.stack.Peek();
-				bool more;
-				try
-				{
-					more = top.MoveNext();
-				}
-				catch (Exception e)
-				{
-					Debug.LogException(e);
-					more = false;
-					r.stack.Clear();
-					break;
-				}
-				if (!more)
-				{
-					r.stack.Pop();
-					continue;
-				}
-				object current = top.Current;
-				if (current is WaitForSeconds)
-				{
-					r.due = frame + StepsFor(((WaitForSeconds)current).seconds);
-					return;
-				}
-				if (current is IEnumerator)
-				{
-					r.stack.Push((IEnumerator)current);
-					continue;
-				}
-				if (current is Coroutine)
-				{
-					r.waitingFor = (Coroutine)current;
-					r.due = frame + 1;
-					return;
-				}
-				r.due = frame + 1;
+				more = r.routine.MoveNext();
+			}
+			catch (Exception e)
+			{
+				Debug.LogException(e);
+				more = false;
+			}
+			if (!more)
+			{
+				routines.Remove(r);
 				return;
 			}
-			routines.Remove(r);
-			r.handle.done = true;
+			WaitForSeconds wait = r.routine.Current as WaitForSeconds;
+			r.due = frame + (wait == null ? 1 : StepsFor(wait.seconds));
 		}
 
 		static void RunRoutines()
@@ -507,50 +455,36 @@ namespace UnityEngine
 					routines.Remove(r);
 					continue;
 				}
-				if (r.waitingFor != null)
-				{
-					if (!r.waitingFor.done)
-					{
-						continue;
-					}
-					r.waitingFor = null;
-				}
 				Advance(r);
 			}
 		}
 
-		internal static void ScheduleDestroy(Object target, float t)
+		internal static void ScheduleDestroy(Object target)
 		{
-			PendingDestroy pending = new PendingDestroy();
-			pending.target = target;
-			pending.due = frame + StepsFor(t);
-			destroys.Add(pending);
+			destroys.Add(target);
 		}
 
 		static void RunDestroys()
 		{
-			foreach (PendingDestroy pending in destroys.ToArray())
+			Object[] due = destroys.ToArray();
+			destroys.Clear();
+			foreach (Object target in due)
 			{
-				if (pending.due > frame)
+				if (target.destroyed)
 				{
 					continue;
 				}
-				destroys.Remove(pending);
-				if (pending.target.destroyed)
+				if (target is GameObject)
 				{
-					continue;
+					DestroyNow((GameObject)target);
 				}
-				if (pending.target is GameObject)
+				else if (target is Component)
 				{
-					DestroyNow((GameObject)pending.target);
-				}
-				else if (pending.target is Component)
-				{
-					DestroyComponent((Component)pending.target);
+					DestroyComponent((Component)target);
 				}
 				else
 				{
-					pending.target.destroyed = true;
+					target.destroyed = true;
 				}
 			}
 		}

@@ -70,17 +70,12 @@ namespace UnityEngine
 			return instanceId;
 		}
 
+		/// <summary>Destroys the object at the end of the step.</summary>
 		public static void Destroy(Object obj)
-		{
-			Destroy(obj, 0f);
-		}
-
-		/// <summary>Destroys the object at the end of the step once t seconds have passed.</summary>
-		public static void Destroy(Object obj, float t)
 		{
 			if (!IsNull(obj))
 			{
-				EngineLoop.ScheduleDestroy(obj, t);
+				EngineLoop.ScheduleDestroy(obj);
 			}
 		}
 
@@ -142,11 +137,6 @@ namespace UnityEngine
 			return found.ToArray();
 		}
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return Instantiate(original, null);
-		}
-
 		/// <summary>
 		/// Copies a game object (or a component's game object) with its children and components.
 		/// References inside the copied hierarchy point at the copies, as Unity does.
@@ -197,10 +187,6 @@ namespace UnityEngine
 		internal bool dontDestroyOnLoad;
 
 		readonly Transform ownTransform;
-
-		public GameObject() : this("New Game Object")
-		{
-		}
 
 		public GameObject(string name)
 		{
@@ -275,46 +261,23 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public T[] GetComponents<T>()
-		{
-			List<T> found = new List<T>();
-			foreach (Component component in components)
-			{
-				if (component is T && !component.destroyed)
-				{
-					found.Add((T)(object)component);
-				}
-			}
-			return found.ToArray();
-		}
-
 		public T GetComponentInChildren<T>()
 		{
-			return GetComponentInChildren<T>(false);
-		}
-
-		/// <summary>Depth first from this object; inactive objects are skipped unless asked for.</summary>
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			T[] found = GetComponentsInChildren<T>(includeInactive);
+			T[] found = GetComponentsInChildren<T>();
 			return found.Length > 0 ? found[0] : default(T);
 		}
 
+		/// <summary>Depth first from this object; inactive objects are skipped.</summary>
 		public T[] GetComponentsInChildren<T>()
 		{
-			return GetComponentsInChildren<T>(false);
-		}
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive)
-		{
 			List<T> found = new List<T>();
-			Collect(this, includeInactive, found);
+			Collect(this, found);
 			return found.ToArray();
 		}
 
-		static void Collect<T>(GameObject go, bool includeInactive, List<T> found)
+		static void Collect<T>(GameObject go, List<T> found)
 		{
-			if (go.destroyed || (!includeInactive && !go.activeInHierarchy))
+			if (go.destroyed || !go.activeInHierarchy)
 			{
 				return;
 			}
@@ -327,7 +290,7 @@ namespace UnityEngine
 			}
 			foreach (Transform child in go.ownTransform.children)
 			{
-				Collect(child.gameObject, includeInactive, found);
+				Collect(child.gameObject, found);
 			}
 		}
 
@@ -391,29 +354,14 @@ namespace UnityEngine
 			return owner.GetComponent<T>();
 		}
 
-		public T[] GetComponents<T>()
-		{
-			return owner.GetComponents<T>();
-		}
-
 		public T GetComponentInChildren<T>()
 		{
 			return owner.GetComponentInChildren<T>();
 		}
 
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			return owner.GetComponentInChildren<T>(includeInactive);
-		}
-
 		public T[] GetComponentsInChildren<T>()
 		{
 			return owner.GetComponentsInChildren<T>();
-		}
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive)
-		{
-			return owner.GetComponentsInChildren<T>(includeInactive);
 		}
 	}
 
@@ -483,11 +431,6 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time)
 		{
 			EngineLoop.AddInvoke(this, methodName, time);
-		}
-
-		public void CancelInvoke()
-		{
-			EngineLoop.CancelInvoke(this, null);
 		}
 
 		public void CancelInvoke(string methodName)

@@ -18,10 +18,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3(float x, float y) : this(x, y, 0f)
-		{
-		}
-
 		public static Vector3 one
 		{
 			get { return new Vector3(1f, 1f, 1f); }
@@ -225,6 +221,16 @@ namespace UnityEngine
 		{
 			return value < min ? min : (value > max ? max : value);
 		}
+
+		public static float Max(float a, float b)
+		{
+			return a > b ? a : b;
+		}
+
+		public static float Min(float a, float b)
+		{
+			return a < b ? a : b;
+		}
 	}
 
 	public static class Random
@@ -235,17 +241,6 @@ namespace UnityEngine
 		public static int Range(int min, int max)
 		{
 			return max <= min ? min : generator.Next(min, max);
-		}
-
-		/// <summary>Both ends inclusive.</summary>
-		public static float Range(float min, float max)
-		{
-			return min + (float)generator.NextDouble() * (max - min);
-		}
-
-		public static float value
-		{
-			get { return (float)generator.NextDouble(); }
 		}
 	}
 }
