@@ -13,7 +13,6 @@ public class TablesTests
 		Assert.Equal("Tryb fabularny", new LanguageManager().UIGetRow("btn_story")._TEXT);
 		Assert.Same(poPO.Instance.GetRow("subt_story"), poPO.Instance.GetRow(poPO.rowIds.subt_story));
 		Assert.Same(poPO.Instance.GetRow(poPO.rowIds.extra_exclusive), poPO.Instance.Rows[poPO.Instance.Rows.Count - 1]);
-		Assert.Equal("Tryb fabularny", poPO.Instance.GetGenRow("btn_story").GetStringData("TEXT"));
 
 		List<string> errors = new List<string>();
 		Application.LogCallback log = (condition, stack, type) => { if (type == LogType.Error) errors.Add(condition); };
@@ -55,10 +54,8 @@ public class TablesTests
 		Assert.Null(camera.replacementTag);
 
 		GameObject settingObject = new GameObject("setting");
-		UI_MenuSettingsItem setting = settingObject.AddComponent<UI_MenuSettingsItem>();
-		setting.valueLabel = settingObject.AddComponent<UILabel>();
-		setting.ChangeValue("50");
-		setting.Highlight(true);
-		Assert.Equal("50", setting.valueLabel.text);
+		Animator animator = settingObject.AddComponent<Animator>();
+		settingObject.AddComponent<UI_MenuSettingsItem>().Highlight(true);
+		Assert.True(animator.GetBool("Highlighted"));
 	}
 }

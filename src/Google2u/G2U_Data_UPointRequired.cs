@@ -16,23 +16,7 @@ public sealed class G2U_Data_UPointRequired : IGoogle2uDB
 		BlockGuts = 0
 	};
 
-	public string[] rowNames = new string[]
-	{
-		"BlockGuts"
-	};
-
 	public List<G2U_Data_UPointRequiredRow> Rows = new List<G2U_Data_UPointRequiredRow>();
-
-	public G2U_Data_UPointRequiredRow GetRow(rowIds in_RowID)
-	{
-		G2U_Data_UPointRequiredRow row = null;
-		try {
-			row = Rows[(int) in_RowID];
-		} catch (KeyNotFoundException e) {
-		    Debug.LogError(in_RowID + " not found: " + e.Message);
-		}
-		return row;
-	}
 
 	public G2U_Data_UPointRequiredRow GetRow(string in_RowString)
 	{
@@ -44,11 +28,6 @@ public sealed class G2U_Data_UPointRequired : IGoogle2uDB
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
 		return row;
-	}
-
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		return GetRow(in_RowString);
 	}
 
 	private G2U_Data_UPointRequired()

@@ -7,8 +7,7 @@ namespace Google2u
 
 /// <summary>
 /// Singleton lookup table of in-game prices, one row per kind of in-app item (InAppPurchaseItems),
-/// by enum id or by name. The enum values, the rowNames entries and the order of the Rows.Add calls
-/// must stay in step.
+/// by name. The enum values and the order of the Rows.Add calls must stay in step.
 /// </summary>
 public sealed class Prices : IGoogle2uDB
 {
@@ -17,23 +16,7 @@ public sealed class Prices : IGoogle2uDB
 		gamemode = 0, // 500
 	}
 
-	public string[] rowNames = new string[]
-	{
-		"gamemode", // 500
-	};
-
 	public List<PricesRow> Rows = new List<PricesRow>();
-
-	public PricesRow GetRow(rowIds in_RowID)
-	{
-		PricesRow row = null;
-		try {
-			row = Rows[(int) in_RowID];
-		} catch (KeyNotFoundException e) {
-		    Debug.LogError(in_RowID + " not found: " + e.Message);
-		}
-		return row;
-	}
 
 	public PricesRow GetRow(string in_RowString)
 	{
@@ -45,11 +28,6 @@ public sealed class Prices : IGoogle2uDB
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
 		return row;
-	}
-
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		return GetRow(in_RowString);
 	}
 
 	/// <summary>

@@ -35,17 +35,6 @@ public sealed class StagesPanel : IGoogle2uDB
 
 	public List<StagesPanelRow> Rows = new List<StagesPanelRow>();
 
-	public StagesPanelRow GetRow(rowIds in_RowID)
-	{
-		StagesPanelRow row = null;
-		try {
-			row = Rows[(int) in_RowID];
-		} catch (KeyNotFoundException e) {
-			Debug.LogError(in_RowID + " not found: " + e.Message);
-		}
-		return row;
-	}
-
 	public StagesPanelRow GetRow(string in_RowString)
 	{
 		StagesPanelRow row = null;
@@ -56,11 +45,6 @@ public sealed class StagesPanel : IGoogle2uDB
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
 		return row;
-	}
-
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		return GetRow(in_RowString);
 	}
 
 	private StagesPanel()

@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 namespace Google2u
 {
@@ -13,57 +12,6 @@ namespace Google2u
         {
             _HAZARDS = __HAZARDS.Trim();
             _OBJECTS = __OBJECTS.Trim();
-        }
-
-        public int Length
-        {
-            get
-            {
-                return 2;
-            }
-        }
-
-        public string this[int i]
-        {
-            get
-            {
-                return GetStringDataByIndex(i);
-            }
-        }
-
-        public string GetStringDataByIndex(int index)
-        {
-            var output = string.Empty;
-            switch (index)
-            {
-                case 0:
-                    output = _HAZARDS.ToString();
-                    break;
-                case 1:
-                    output = _OBJECTS.ToString();
-                    break;
-            }
-            return output;
-        }
-
-        public string GetStringData(string colID)
-        {
-            var output = string.Empty;
-            switch (colID)
-            {
-                case "HAZARDS":
-                    output = _HAZARDS.ToString();
-                    break;
-                case "OBJECTS":
-                    output = _OBJECTS.ToString();
-                    break;
-            }
-            return output;
-        }
-
-        public override string ToString()
-        {
-            return "{HAZARDS : " + _HAZARDS.ToString() + " OBJECTS : " + _OBJECTS.ToString() + "} ";
         }
     }
 }
