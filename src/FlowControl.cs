@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -256,7 +257,7 @@ public class FlowControl : Singleton<FlowControl>
     /// </summary>
     public void SetupStoryMode()
     {
-        System.Collections.Generic.List<Characters> opponents = new System.Collections.Generic.List<Characters>();
+        List<Characters> opponents = new List<Characters>();
         for (Characters c = Characters.Jack; c < Characters.Random; c++)
         {
             if (c != selectedCharP1)

@@ -20,20 +20,14 @@ public class GeneralManager : MonoBehaviour
         GameObject[] screens = { mainMenu, charSelect, stageSelect, howToPlay, menuSettings, onlineSubMenu, warmupSubMenu, spinOffSelect };
         for (int i = 0; i < screens.Length; i++)
         {
-            if (screens[i] != null)
-            {
-                screens[i].SetActive(false);
-            }
+            screens[i].SetActive(false);
         }
     }
 
     void Open(GameObject _screen)
     {
         CloseAll();
-        if (_screen != null)
-        {
-            _screen.SetActive(true);
-        }
+        _screen.SetActive(true);
         // The analytics listen to the managers of the screen now open.
         FindObjectOfType<GutsAnalytics>().SignEvents();
     }

@@ -45,12 +45,7 @@ public class NetworkingClientMessageController
 	/// </summary>
 	public bool Receive(RoomEvent _event)
 	{
-		CustomNetworkMessageTypes type;
-
-		if (!System.Enum.TryParse(_event.code, out type))
-		{
-			return true;
-		}
+		CustomNetworkMessageTypes type = (CustomNetworkMessageTypes)System.Enum.Parse(typeof(CustomNetworkMessageTypes), _event.code);
 
 		if (type == CustomNetworkMessageTypes.CharSelect || type == CustomNetworkMessageTypes.CharChoose)
 		{

@@ -306,13 +306,6 @@ public class StageSelectManager : NavegationManager
 
 	public void StageSelectFromNetworking(StageSelectionMessage _pick)
 	{
-		int localPlayer = MatchmakingController.Instance.isClient ? 1 : 0;
-
-		if (_pick.player == localPlayer || _pick.player < 0 || _pick.player >= picks.Length || _pick.stage < 0 || _pick.stage >= stageSelectSelectables.Length || _pick.presset < 0 || _pick.presset >= presetSelectables.Length)
-		{
-			return;
-		}
-
 		SetStagePick(_pick);
 	}
 
@@ -368,15 +361,15 @@ public class StageSelectManager : NavegationManager
 
 	#region Delegate functions
 
-	public void Fire_ChangeSelected(StageNavigationType _type, int _index, int _subIndex, Stages _stage) { if (OnChangeSelected != null) OnChangeSelected(_type, _index, _subIndex, _stage); }
-	public void Fire_SelectButton(StageNavigationType _type, int _index, int _subIndex, Stages _stage) { if (OnSelectButton != null) OnSelectButton(_type, _index, _subIndex, _stage); }
-	public void Fire_OnSelectAllButtons(StageNavigationType _type, int _index, int _subIndex, Stages _stage) { if (OnSelectAllButtons != null) OnSelectAllButtons(_type, _index, _subIndex, _stage); }
-	public void Fire_EnterScreen(StageNavigationType _type, int _index, int _subIndex, Stages _stage) { if (OnEnterScreen != null) OnEnterScreen(_type, _index, _subIndex, _stage); }
-	public void Fire_ExitScreen(StageNavigationType _type, int _index, int _subIndex) { if (OnExitScreen != null) OnExitScreen(_type, _index, _subIndex); }
-	public void Fire_SwapScreen(StageNavigationType _type, int _index, int _subIndex) { if (OnSwapScreen != null) OnSwapScreen(_type, _index, _subIndex); }
-	public void Fire_SwapIntervention(bool _enable, Stages _stage) { if (OnSwapIntervention != null) OnSwapIntervention(_enable, _stage); }
-	public void Fire_StageSelectOnline(int _stage1, int _stage2, bool _isP1Choosed, int _presset1, int _presset2, bool _interventionP1, bool _interventionP2) { if (OnStageSelectOnline != null) OnStageSelectOnline(_stage1, _stage2, _isP1Choosed, _presset1, _presset2, _interventionP1, _interventionP2); }
-	public void Fire_ChangeTitle() { if (OnTitleChange != null) OnTitleChange(); }
+	public void Fire_ChangeSelected(StageNavigationType _type, int _index, int _subIndex, Stages _stage){if(OnChangeSelected != null){OnChangeSelected(_type, _index, _subIndex, _stage);}}
+	public void Fire_SelectButton(StageNavigationType _type, int _index, int _subIndex, Stages _stage){if(OnSelectButton != null){OnSelectButton(_type, _index, _subIndex, _stage);}}
+	public void Fire_OnSelectAllButtons(StageNavigationType _type, int _index, int _subIndex, Stages _stage){if(OnSelectAllButtons != null){OnSelectAllButtons(_type, _index, _subIndex, _stage);}}
+	public void Fire_EnterScreen(StageNavigationType _type, int _index, int _subIndex, Stages _stage){if(OnEnterScreen != null){OnEnterScreen(_type, _index, _subIndex, _stage);}}
+	public void Fire_ExitScreen(StageNavigationType _type, int _index, int _subIndex){if(OnExitScreen != null){OnExitScreen(_type, _index, _subIndex);}}
+	public void Fire_SwapScreen(StageNavigationType _type, int _index, int _subIndex){if(OnSwapScreen != null){OnSwapScreen(_type, _index, _subIndex);}}
+	public void Fire_SwapIntervention(bool _enable, Stages _stage){if(OnSwapIntervention != null){OnSwapIntervention(_enable, _stage);}}
+	public void Fire_StageSelectOnline(int _stage1, int _stage2, bool _isP1Choosed, int _presset1, int _presset2, bool _interventionP1, bool _interventionP2){if(OnStageSelectOnline != null){OnStageSelectOnline(_stage1, _stage2, _isP1Choosed, _presset1, _presset2, _interventionP1, _interventionP2);}}
+	public void Fire_ChangeTitle(){if(OnTitleChange != null){OnTitleChange();}}
 
 	#endregion
 }
