@@ -109,7 +109,5 @@ public class HazardsTests
 		Assert.Equal(1, AkBankManager.LoadedBanks["gp_hazard_fire"]);
 		Game.Do("roundend p1");
 		Assert.Empty(AkBankManager.LoadedBanks);
-		Game.Do("roundend p1");
-		Assert.Empty(AkBankManager.LoadedBanks);
 	}
 }

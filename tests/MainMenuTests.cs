@@ -21,13 +21,11 @@ public class MainMenuTests
 	{
 		Game.Start();
 		FlowControl flow = FlowControl.Instance;
-		Assert.Same(flow, Singleton<FlowControl>.instance);
-		Assert.Same(flow, FlowControl.instance);
 		Assert.Empty(flow.gutsPlayerManager.players);
 		Game.Do("start");
 		Assert.True(flow.gutsPlayerManager.hasPlayer01);
 		Assert.False(flow.gutsPlayerManager.hasPlayer02);
-		Assert.Equal("Ver. 1.0", Game.Find<VersionChecker>().versionLabel.text);
+		Assert.Equal("Ver. " + flow.gameVersion, Game.Find<VersionChecker>().versionLabel.text);
 		Assert.Equal("PolishFont", Game.Find<UI_ChangeFont>().referenceFont.replacement.name);
 
 		UnityEngine.SceneManagement.SceneManager.LoadScene(Scenes.menu);

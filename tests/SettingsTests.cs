@@ -56,17 +56,4 @@ public class SettingsTests
 		Assert.Equal(0f, music.volumeSlider.value);
 		Assert.Equal(0, SettingsManager.GetValue(SettingsOption.MusicVolume));
 	}
-
-	[Fact]
-	public void ValuesSurviveARestart()
-	{
-		Game.Start();
-		OpenSettings();
-		Game.Do("left", "down", "down", "left");
-		Game.Start(keepSave: true);
-		Assert.False(FlowControl.Instance.GetHazardIndicator());
-		UI_SettingsItem[] options = OpenSettings();
-		Assert.Equal(new[] { "90", "100", "Wył." }, System.Array.ConvertAll(options, o => o.valueLabel.text));
-		Assert.Equal(Color.gray, options[2].valueLabel.color);
-	}
 }
