@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net.Sockets;
 using Photon;
 using UnityEngine;
@@ -96,6 +97,7 @@ public class MatchmakingController : MonoBehaviour
         mySelf = new MatchmakingPlayer();
         mySelf.nickName = Environment.GetEnvironmentVariable("PLAYER_NAME") ?? Environment.UserName;
         opponent = new MatchmakingPlayer();
+        NetworkingClientMessageController.Instance.lastCharSelect = null;
     }
 
     /// <summary>
@@ -129,7 +131,7 @@ public class MatchmakingController : MonoBehaviour
 
     /// <summary>
     /// Takes in what the room delivered, in order. A message for a screen that is not open yet
-    /// stays first in line until it opens.
+    /// stays first in line until it opens; the opponent's leave is handled whatever waits.
     /// </summary>
     void Update()
     {
@@ -139,6 +141,12 @@ public class MatchmakingController : MonoBehaviour
         }
 
         room.Poll();
+
+        if (room.events.Any(e => e.code == Room.leaveCode))
+        {
+            Disconnect(true);
+            return;
+        }
 
         while (room != null && room.events.Count > 0)
         {
@@ -151,11 +159,6 @@ public class MatchmakingController : MonoBehaviour
                     return;
                 }
                 FindObjectOfType<GeneralManager>().mainMenu.GetComponent<MainMenuManager>().StartMultiplayerOnlineFromMatchMaking();
-            }
-            else if (roomEvent.code == Room.leaveCode)
-            {
-                Disconnect(true);
-                return;
             }
             else if (roomEvent.code == infoCode)
             {

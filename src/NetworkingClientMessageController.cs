@@ -23,7 +23,8 @@ public class NetworkingClientMessageController
 	}
 
 	// Character select sends its last navigation again every 0.5 s; a repeat changes nothing.
-	string lastCharSelect;
+	// A new room starts without one.
+	public string lastCharSelect;
 
 	/// <summary>
 	/// Tells the opponent where this player is: the screen just opened, the stage picked.

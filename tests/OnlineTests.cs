@@ -91,7 +91,7 @@ public class OnlineTests
 	}
 
 	[Fact]
-	public void OwnEchoesAndOutOfRangeMessagesAreIgnoredAndTheTimeoutLeavesTheRoom()
+	public void OwnEchoesAndOutOfRangeMessagesAreIgnoredTheTimeoutLeavesTheRoomAndTheNextMatchStartsAfresh()
 	{
 		Room host = Room.Create("duel");
 		List<string> exceptions = new List<string>();
@@ -109,9 +109,12 @@ public class OnlineTests
 			host.Send("CharSelect", new CharSelectionMessage { player = 0, navigationValue = 12 });
 			host.Send("CharChoose", new CharChooseMessage { choosing = true, player = 1 });
 			host.Send("CharChoose", new CharChooseMessage { choosing = true, player = 3 });
+			CharSelectionMessage move = new CharSelectionMessage { player = 0, rightAction = 1, navigationValue = 1, colorIndex = -1 };
+			host.Send("CharSelect", move);
+			Thread.Sleep(50);
 			Game.Do("wait 1");
 			UI_CharSelectScreen screen = Game.Find<UI_CharSelectScreen>();
-			Assert.Equal(new[] { 0, 9 }, new[] { Tile(screen, 0), Tile(screen, 1) });
+			Assert.Equal(new[] { 1, 9 }, new[] { Tile(screen, 0), Tile(screen, 1) });
 			Assert.False(Game.Find<CharSelectManager>().isReadyP2);
 			Assert.Empty(exceptions);
 
@@ -119,6 +122,22 @@ public class OnlineTests
 			Game.Do("wait 20");
 			Assert.Equal("0", screen.charTimerLabel.text);
 			Assert.Equal(Room.leaveCode, Received(host)[^1].code);
+			Assert.False(FlowControl.Instance.IsMultiplayerMode);
+
+			// The next match, in the same game: the same first move counts; a leave behind a
+			// message that waits for stage select sends this game to the menu at once.
+			Game.Do("wait 1");
+			host = Room.Create("duel");
+			Game.Do("down", "down", "down", "confirm", "wait 1.5", "down", "confirm", "wait 2");
+			host.Send("info", Info(MenuStates.Versus));
+			host.Send("CharSelect", move);
+			Thread.Sleep(50);
+			Game.Do("wait 1");
+			Assert.Equal(1, Tile(Game.Find<UI_CharSelectScreen>(), 0));
+			host.Send("StageSelect", new StageSelectionMessage { player = 0, stage = 2, selectedStage = Stages.Goryland });
+			host.Leave();
+			Thread.Sleep(50);
+			Game.Do("wait 0.5");
 			Assert.False(FlowControl.Instance.IsMultiplayerMode);
 		}
 		finally

@@ -233,9 +233,10 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Seeded anew at each launch, as Unity does.</summary>
 	public static class Random
 	{
-		static readonly System.Random generator = new System.Random(0);
+		static readonly System.Random generator = new System.Random();
 
 		/// <summary>min inclusive, max exclusive; a max not above min gives min.</summary>
 		public static int Range(int min, int max)
