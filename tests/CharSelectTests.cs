@@ -86,7 +86,9 @@ public class CharSelectTests
 	public void RandomPicksACharacter()
 	{
 		UI_CharSelectScreen screen = Open(solo);
-		Game.Do("down", "confirm");
+		Game.Do("down", "right", "right", "right", "right");
+		Assert.Equal("Random", screen.charSelectItems[Tile(screen.charSelectItems, 0)].name);
+		Game.Do("confirm");
 		Characters picked = FlowControl.Instance.selectedCharP1;
 		Assert.InRange(picked, Characters.Jack, Characters.DBJudge);
 		Assert.Equal(picked.ToString(), screen.charSelectItems[Tile(screen.charSelectItems, 0)].name.Replace(" ", ""));
