@@ -992,12 +992,11 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 		{
 			dirX = inputController.GetAxisRaw(inputController.verticalAxis, true);
 		}
-		// One side of this test is always true for any dirX, and so is the inner one. The stand
-		// reset below therefore depends only on grounded, not hit, not stunned and no current
-		// move.
-		if ((dirX < 0.1f) || (dirX > -0.1f))
+		// With the stick near the horizontal centre, a grounded fighter that is not hit, stunned
+		// or in a move stands again.
+		if ((dirX < 0.1f) && (dirX > -0.1f))
 		{
-			if ((dirX < 0.3f) || (dirX > -0.3f))
+			if ((dirX < 0.3f) && (dirX > -0.3f))
 			{
 				if (myPhysicsScript.isGrounded && !myHitBoxesScript.isHit && currentSubState != SubStates.Stunned && currentMove == null)
 				{
@@ -1462,11 +1461,10 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 								button = InControl.InputControlType.DPadRight;
 							}
 						}
-						// heldDown is cleared before the lookup, so GetMove always gets a hold
-						// time of zero here, not the length of the hold just released.
-						inputRef.heldDown = 0;
+						// GetMove gets the length of the hold just released; the hold is cleared after.
 						MoveInfo executedMove;
 						executedMove = myMoveSetScript.GetMove(new InControl.InputControlType[] { button }, inputRef.heldDown, currentMove, true);
+						inputRef.heldDown = 0;
 						if (executedMove != null)
 						{
 							StoreMove(executedMove);

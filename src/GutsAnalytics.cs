@@ -420,7 +420,7 @@ public class GutsAnalytics : MonoBehaviour
     }
     /// <summary>
     /// Quitting a story run before FlowControl marks its ending reports the progression as failed.
-    /// Either way, the session counters are flushed.
+    /// Either way, the run is over and the session counters are flushed.
     /// </summary>
     void Ufe_OnQuit()
     {
@@ -428,14 +428,16 @@ public class GutsAnalytics : MonoBehaviour
         {
             StoryModeController(GameAnalyticsSDK.GAProgressionStatus.Fail);
         }
+        isStoryMode = false;
         SessionEnding();
     }
     /// <summary>
     /// The "1Fight:&lt;mode&gt;" event is sent once per lifetime of this component, for its first
-    /// fight only.
+    /// fight only. Each fight accrues its blood per second again.
     /// </summary>
     void Ufe_OnGameBegin(GutsCharacterInfo player1, GutsCharacterInfo player2, StageInfo stage)
     {
+        endGame = false;
         if(isFirstFight)
         {
             isFirstFight = false;
@@ -461,14 +463,15 @@ public class GutsAnalytics : MonoBehaviour
     }
     /// <summary>
     /// The Complete progression is sent only when FlowControl already flags the story ending at the
-    /// moment the fight ends. After that, the fight summary is sent and the per-fight counters are
-    /// reset.
+    /// moment the fight ends; it ends the run. After that, the fight summary is sent and the
+    /// per-fight counters are reset.
     /// </summary>
     void Ufe_OnGameEnds(GutsCharacterInfo winner, GutsCharacterInfo loser)
     {
         if (isStoryMode && Singleton<FlowControl>.instance.endingStoryMode)
         {
             StoryModeController(GameAnalyticsSDK.GAProgressionStatus.Complete);
+            isStoryMode = false;
         }
         // The duration is the UFE timer value at the end of the fight, truncated to whole seconds.
         SetEndingFight(Singleton<FlowControl>.instance.gameMode, winner.characterID, loser.characterID, (int)ufe.GetTimer());
@@ -575,24 +578,24 @@ public class GutsAnalytics : MonoBehaviour
         SetValue(GutsAnalyticsEnum.jump, 1);
     }
     /// <summary>
-    /// The owner is decided by comparing character IDs. If both players use the same character, the
-    /// move is always credited to player 1.
+    /// The owner is decided by comparing player numbers, so it holds when both players use the same
+    /// character.
     /// </summary>
     void Ufe_OnGutsMove(MoveInfo move, GutsCharacterInfo player)
     {
         SetValue(GutsAnalyticsEnum.gutsMoveTotal, 1);
-         if (player.characterID == ufe.GetPlayer1().characterID)
+         if (player.playerNum == ufe.GetPlayer1().playerNum)
         {
             p1GutsMove += 1;
         }
-        else if (player.characterID == ufe.GetPlayer2().characterID)
+        else if (player.playerNum == ufe.GetPlayer2().playerNum)
         {
             p2GutsMove += 1;
         }
     }
     /// <summary>
     /// Besides the limb totals, each dismember is appended to its player's list, and the connect
-    /// counters are kept, by the same player-1-first ID match as Ufe_OnGutsMove.
+    /// counters are kept, by the same player number match as Ufe_OnGutsMove.
     /// </summary>
     void Ufe_OnDismember(GutsCharacterInfo player, Members member, bool debug)
     {
@@ -614,12 +617,12 @@ public class GutsAnalytics : MonoBehaviour
             default:
                 break;
         }
-        if (player.characterID == ufe.GetPlayer1().characterID)
+        if (player.playerNum == ufe.GetPlayer1().playerNum)
         {
             p1Dismembers.Add(member.ToString());
             p1GutsMoveConnect += 1;
         }
-        else if (player.characterID == ufe.GetPlayer2().characterID)
+        else if (player.playerNum == ufe.GetPlayer2().playerNum)
         {
             p2Dismembers.Add(member.ToString());
             p2GutsMoveConnect += 1;
@@ -628,7 +631,7 @@ public class GutsAnalytics : MonoBehaviour
 
     /// <summary>
     /// Session counters are flushed before the fight counters. endGame is set to true, which stops
-    /// Update from accruing any more blood per second.
+    /// Update from accruing any more blood per second until the next fight begins.
     /// </summary>
     void SendTrackingToAnalytics()
     {
@@ -734,7 +737,7 @@ public class GutsAnalytics : MonoBehaviour
         SendSimpleInfo(menuClickGutsChallenges, "ClickGutsChallenges");
         SendSimpleInfo(menuClickOptions, "ClickOptions");
         SendSimpleInfo(menuClickSpinOff, "ClickSpinOff");
-        SendSimpleInfo(menuClickHowToPlay, "lickHowToPlay");
+        SendSimpleInfo(menuClickHowToPlay, "ClickHowToPlay");
         SendSimpleInfo(menuClickExit, "ClickExit");
         SendSimpleInfo(menuClickTutorial, "ClickTutorial");
         SendSimpleInfo(menuClickWishlist, "ClickWishlist");
@@ -960,26 +963,27 @@ public class GutsAnalytics : MonoBehaviour
     }
 
     /// <summary>
-    /// Seconds accrue only after the first dismember and until the fight is sent. Because of the
-    /// modulo, the seconds value wraps back to 0 every minute. The result is recomputed each frame
-    /// rather than added to, so only the latest value counts.
+    /// Seconds accrue only after the first dismember and until the fight is sent. The result is
+    /// recomputed each frame rather than added to, so only the latest value counts.
     /// </summary>
     void Update()
     {
         if(dismembersTotal > 0 && !endGame) {
             timeRemaining += Time.deltaTime;
-            float seconds = Mathf.Floor(timeRemaining % 60);
+            float seconds = Mathf.Floor(timeRemaining);
             bloodPerSeconds = (seconds *1* dismembersTotal * hitPerSecondBloodValue);
         }
     }
 
 
     /// <summary>
-    /// Clears the fight counters. bloodLost, bloodPerSeconds, timeRemaining and endGame are not
-    /// reset here, so they carry over into later fights.
+    /// Clears the fight counters, the blood and its time, so the next fight counts from zero.
     /// </summary>
     void ResetValues()
     {
+        bloodLost = 0;
+        bloodPerSeconds = 0;
+        timeRemaining = 0;
         dismembersTotal = 0;
         dismemberLeftArm = 0;
         dismemberLeftLeg = 0;

@@ -128,6 +128,7 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
         data.sawCarSB = collector.HashAndCollect("sawCarSB", sawCarSB);
         data.sideCarSB = collector.HashAndCollect("sideCarSB", sideCarSB);
         data.shockBallSB = collector.HashAndCollect("shockBallSB", shockBallSB);
+        data.sharkSB = collector.HashAndCollect("sharkSB", sharkSB);
         data.useGUILayout = collector.HashAndCollect("useGUILayout", useGUILayout);
         data.enabled = collector.HashAndCollect<bool>("enabled", enabled);
         data.isActiveAndEnabled = collector.HashAndCollect<bool>("isActiveAndEnabled", isActiveAndEnabled);
@@ -514,7 +515,8 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
     }
 
     /// <summary>
-    /// Unloads every bank whose flag is set, once per load request cycle.
+    /// Unloads every bank whose flag is set, once per load request cycle, and clears the flags so
+    /// that the next request loads its bank again.
     /// </summary>
     void UnloadBank() {
         if (_active) {
@@ -555,6 +557,7 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
             if (sharkSB) {
                 AkBankManager.UnloadBank("gp_hazard_shark");
             }
+            sawSB = didloSB = saw2SB = vikingSB = rollerCoasterSB = hatSB = laserSB = sidefireSB = sawCarSB = sideCarSB = shockBallSB = sharkSB = false;
         }
     }
 

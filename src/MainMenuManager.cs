@@ -245,7 +245,7 @@ public class MainMenuManager : NavegationManager
                     SetDescriptions(ref _index, _list);
                     Fire_ChangeSelected(_index, _list);
                     ResetUpDelayed();
-                    gutsPlayerManager.players[0].Actions.Down.ClearInputState();
+                    gutsPlayerManager.players[0].Actions.Up.ClearInputState();
                 }
 
                 // On the main menu, Right acts like confirm, but only on the three entries that
@@ -458,6 +458,7 @@ public class MainMenuManager : NavegationManager
                 break;
             case MainMenuSelectables.SpinOff:
                 Invoke("StartSpinOffsSelect", .2f);
+                selected = true;
                 break;
             case MainMenuSelectables.HowToPlay:
                 StartHowToPlay();
@@ -544,6 +545,7 @@ public class MainMenuManager : NavegationManager
                 {
                     StartHazardOnly(GameModeType.SinglePlayer_IA);
                 }
+                selected = true;
                 break;
 
             case MainMenuSelectables.SuperPhysics:

@@ -91,11 +91,11 @@ public class SpinOffManager : NavegationManager
 
 		if(inappItems[navigationIndex].isLocked)
 		{
-			Fire_OnExitScreenLocked(0);
+			Fire_OnExitScreenLocked(navigationIndex);
 		}
 		else
 		{
-			Fire_ExitScreen(0);	
+			Fire_ExitScreen(navigationIndex);	
 		}
 	}
 

@@ -235,7 +235,7 @@ public class UI_MainMenuItem : MonoBehaviour
 		if (this.itemAnimator != null)
 		{
 			// Clearing ForcedHighlighted keeps it from fighting the Pressed state.
-			this.itemAnimator.ResetTrigger(this.a_ForcedHighlighted);
+			this.itemAnimator.SetBool(this.a_ForcedHighlighted, false);
 			this.itemAnimator.SetBool(this.a_pressed, true);
 		}
 	}

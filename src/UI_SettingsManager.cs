@@ -66,6 +66,7 @@ public class UI_SettingsManager : MonoBehaviour {
 	void SettingsManager_OnEnterScreen (int _index)
 	{
 		settingsManager.options[_index].Highlight(true);
+		oldIndex = _index;
 	}
 
 	void SettingsManager_OnDeselect (SettingsOption option, int _index)
@@ -73,8 +74,7 @@ public class UI_SettingsManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// oldIndex starts at 0, so the first change clears the highlight on option 0, which
-	/// OnEnterScreen may have set.
+	/// oldIndex is the option highlighted last, on entering the screen or by the last change.
 	/// </summary>
 	void SettingsManager_OnChangeSelected (SettingsOption option, int _index)
 	{

@@ -100,12 +100,11 @@ public class UI_StageSelectScreen : MonoBehaviour {
 			stageSelectManager.OnSwapScreen += OnSwapScreen;
 			stageSelectManager.OnSwapIntervention += StageSelectManager_OnSwapIntervention;
 			stageSelectManager.OnStageSelectOnline += OpenSortStage;
+			lastCustomOptionIndex = new int[stageSelectManager.customLevel.Length];
 		}else{
 			print("No Manager in UI_StageSelectScreen");
 		}
 
-		// This line dereferences stageSelectManager even when the null branch above has run.
-		lastCustomOptionIndex = new int[stageSelectManager.customLevel.Length];
 		lang = new LanguageManager();	
 		// Opponent info can arrive at any time, so player names refresh on every update and again
 		// when the two picks are shown.
@@ -164,9 +163,8 @@ public class UI_StageSelectScreen : MonoBehaviour {
 				}
 			}
 
-			// The slider fraction never reaches 1; for example, with 7 stages index 6 gives 6/7,
-			// about 0.857.
-			slider.value = (float)_index/(float)stageSelectItems.Length;
+			// The slider runs from 0 on the first stage to 1 on the last.
+			slider.value = (float)_index/(float)(stageSelectItems.Length - 1);
 			CheckArrowState(_index);
 			stageSelectItems[lastStageIndex].Highlight(false);
 			stageSelectItems[_index].Highlight(true);
@@ -479,6 +477,7 @@ public class UI_StageSelectScreen : MonoBehaviour {
 			stageSelectManager.OnSelectButton -= OnSelectButton;
 			stageSelectManager.OnEnterScreen -= OnEnterScreen;
 			stageSelectManager.OnExitScreen -= OnExitScreen;
+			stageSelectManager.OnSwapScreen -= OnSwapScreen;
 			stageSelectManager.OnSwapIntervention -= StageSelectManager_OnSwapIntervention;
 			stageSelectManager.OnStageSelectOnline -= OpenSortStage;
 		}else{

@@ -46,6 +46,9 @@ public class AnalyticsTests
 		sent.Clear();
 		Game.Do("quitfight");
 		Assert.Equal("progression Fail Jack 0", sent[0]);
+		// The next run starts anew.
+		Game.Do("confirm", "confirm", "wait 1.5", "confirm", "wait 4");
+		Assert.Contains("progression Start Jack 0", sent);
 	}
 
 	[Fact]
@@ -72,5 +75,13 @@ public class AnalyticsTests
 		sent.Clear();
 		Game.Do("quitfight");
 		Assert.Empty(sent);
+
+		// The next fight's blood counts from zero.
+		string[] fight = { "quick multi", "dismember p1 armleft", "wait 2", "gameend p1", "quitfight" };
+		Game.Do(fight);
+		string blood = sent.FindLast(e => e.StartsWith("design bloodSpilled"));
+		Assert.NotNull(blood);
+		Game.Do(fight);
+		Assert.Equal(blood, sent.FindLast(e => e.StartsWith("design bloodSpilled")));
 	}
 }

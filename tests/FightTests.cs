@@ -48,6 +48,10 @@ public class FightTests
 		// A later down press starts the down move again.
 		Game.Do("down");
 		Assert.Equal("Sweep", p1.myMoveSetScript.lastMove);
+		// Crouched, down-forward does not walk.
+		x = p1.transform.position.x;
+		Game.Do("hold down+right 40");
+		Assert.True(p1.transform.position.x < x + 0.5f);
 	}
 
 	[Fact]

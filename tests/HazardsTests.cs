@@ -104,10 +104,13 @@ public class HazardsTests
 	{
 		Game.Start();
 		Game.Do("start");
-		Fight(HazardLevel.Hard);
+		HazardsManager hazards = Fight(HazardLevel.Hard);
 		// Two side fires share one bank.
 		Assert.Equal(1, AkBankManager.LoadedBanks["gp_hazard_fire"]);
 		Game.Do("roundend p1");
 		Assert.Empty(AkBankManager.LoadedBanks);
+		// A request in the next round loads it again.
+		hazards.LoadHazardsSB(HazardIDS.Sidefire);
+		Assert.Equal(1, AkBankManager.LoadedBanks["gp_hazard_fire"]);
 	}
 }

@@ -180,5 +180,20 @@ public class MainMenuChoicesTests
 		Game.Do("confirm", "wait 1.5");
 		Assert.Equal("Extras", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
 		Assert.NotNull(FlowControl.Instance);
+
+		// A second confirm on HazardOnly before it leaves the menu starts nothing more.
+		Game.Start();
+		int starts = 0;
+		FlowControl.Instance.OnNewState += state => starts += state == MenuStates.Single ? 1 : 0;
+		Game.Do("start", "confirm", "down", "down", "down", "down", "down", "down");
+		InControl.InputControl confirm = GameHost.pads[0].GetControl(InControl.InputControlType.ActionA);
+		for (int i = 0; i < 2; i++)
+		{
+			confirm.SetValue(1f);
+			GameHost.Step();
+			confirm.SetValue(0f);
+			GameHost.Step();
+		}
+		Assert.Equal(1, starts);
 	}
 }

@@ -33,7 +33,7 @@ public class StageSelectTests
 		Assert.True(Highlighted(screen.stageSelectItems[2]));
 		Assert.False(Highlighted(screen.stageSelectItems[0]));
 		Assert.Equal("Krwawolandia", screen.stageName.text);
-		Assert.Equal(2f / 7f, screen.slider.value, 3);
+		Assert.Equal(2f / 6f, screen.slider.value, 3);
 		Assert.True(Highlighted(screen.presetSelectItems[2]));
 		Assert.Equal(2, screen.infoPanelAnim.GetInteger("hazard"));
 		Assert.Equal(3, screen.infoPanelAnim.GetInteger("obj"));

@@ -26,6 +26,7 @@ namespace Assets.Scripts.GameState {
 		public bool sawCarSB;
 		public bool sideCarSB;
 		public bool shockBallSB;
+		public bool sharkSB;
 		public bool useGUILayout;
 		public bool enabled;
 		public bool isActiveAndEnabled;
