@@ -18,9 +18,9 @@ public class BlendShape
 
 	}
 
-	public BlendShape(int _blendID,float _wValue)
+	public BlendShape(int _blendShapeId,float _weightValue)
 	{
-		blendShapeId = _blendID;
-		weightValue = _wValue;
+		blendShapeId = _blendShapeId;
+		weightValue = _weightValue;
 	}
 }

@@ -7,8 +7,6 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 {
 	public void WriteClassSerializedData(ref SerializedDataControlsScript data, GameStateCollector collector)
 	{
-		var self = this;
-
 		data.currentStance = collector.HashAndCollect<CombatStances>("currentStance", currentStance);
 		data.mirror = collector.HashAndCollect<int>("mirror", mirror);
 		data.currentState = collector.HashAndCollect<PossibleStates>("currentState", currentState);
@@ -91,8 +89,8 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 		data.isActiveAndEnabled = collector.HashAndCollect<bool>("isActiveAndEnabled", isActiveAndEnabled);
 		data.name = name;
 		
-		collector.CollectArray<Shader>("normalShaders", ref data.normalShaders, self.normalShaders);
-		collector.HashAndCollectArray<Color>("normalColors", ref data.normalColors, self.normalColors);
+		collector.CollectArray<Shader>("normalShaders", ref data.normalShaders, normalShaders);
+		collector.HashAndCollectArray<Color>("normalColors", ref data.normalColors, normalColors);
 
 		data.character = ClassSerializer.Serialize<UnityEngine.GameObject>("character", character, collector);
 		data.opponent = ClassSerializer.Serialize<UnityEngine.GameObject>("opponent", opponent, collector);
@@ -254,19 +252,19 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 		List<int> possibleLimbs = new List<int>();
 		if (armLeft == true)
 		{
-			possibleLimbs.Add(1);
+			possibleLimbs.Add((int)Members.ArmLeft);
 		}
 		if (armRight == true)
 		{
-			possibleLimbs.Add(2);
+			possibleLimbs.Add((int)Members.ArmRight);
 		}
 		if (legLeft == true)
 		{
-			possibleLimbs.Add(3);
+			possibleLimbs.Add((int)Members.LegLeft);
 		}
 		if (legRight == true)
 		{
-			possibleLimbs.Add(4);
+			possibleLimbs.Add((int)Members.LegRight);
 		}
 		return possibleLimbs;
 	}
@@ -712,8 +710,8 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 	private void SetRandomMemberToBlock()
 	{
 
-		bool b = true;
-		while (b == true)
+		bool searching = true;
+		while (searching == true)
 		{
 			switch (ufe.Random.Range(0, 4))
 			{
@@ -721,28 +719,28 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 					if (armLeft == true)
 					{
 						SetMemberToBlock(Members.ArmLeft);
-						b = false;
+						searching = false;
 					}
 					break;
 				case 1:
 					if (armRight == true)
 					{
 						SetMemberToBlock(Members.ArmRight);
-						b = false;
+						searching = false;
 					}
 					break;
 				case 2:
 					if (legLeft == true)
 					{
 						SetMemberToBlock(Members.LegLeft);
-						b = false;
+						searching = false;
 					}
 					break;
 				case 3:
 					if (legRight == true)
 					{
 						SetMemberToBlock(Members.LegRight);
-						b = false;
+						searching = false;
 					}
 					break;
 			}
@@ -799,9 +797,9 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 				return;
 			}
 		}
-		bool b = true;
+		bool searching = true;
 		print("CHOOSING RANDOM MEMBER CHOICE");
-		while (b == true)
+		while (searching == true)
 		{
 			switch (ufe.Random.Range(0, 4))
 			{
@@ -809,7 +807,7 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 					if ((opControlsScript.armLeft == true) && (exception != Members.ArmLeft))
 					{
 						SetMemberToDismember(Members.ArmLeft);
-						b = false;
+						searching = false;
 
 					}
 					break;
@@ -817,7 +815,7 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 					if (opControlsScript.armRight == true && (exception != Members.ArmRight))
 					{
 						SetMemberToDismember(Members.ArmRight);
-						b = false;
+						searching = false;
 
 					}
 					break;
@@ -825,7 +823,7 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 					if (opControlsScript.legLeft == true && (exception != Members.LegLeft))
 					{
 						SetMemberToDismember(Members.LegLeft);
-						b = false;
+						searching = false;
 
 					}
 					break;
@@ -833,7 +831,7 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
 					if (opControlsScript.legRight == true && (exception != Members.LegRight))
 					{
 						SetMemberToDismember(Members.LegRight);
-						b = false;
+						searching = false;
 					}
 					break;
 			}

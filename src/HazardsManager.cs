@@ -79,7 +79,7 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
     /// True once any bank load has been requested and cleared again by UnloadBank, so repeated
     /// unloads do nothing.
     /// </summary>
-    private bool _active;
+    private bool _banksRequested;
     /// <summary>
     /// Visibility the indicators get back on resume; one value is shared by all indicators.
     /// </summary>
@@ -209,12 +209,12 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
     /// one 20 units away gives 1. Any number other than 1 selects player 2.
     /// </summary>
     public float GetNeariestHazardPlayer(int _playerNum) {
-        Transform playerPosition;
+        Transform playerTransform;
 
         if (_playerNum == 1) {
-            playerPosition = player1;
+            playerTransform = player1;
         } else {
-            playerPosition = player2;
+            playerTransform = player2;
         }
 
         // Check every single detected hazard, and return the closest on
@@ -236,7 +236,7 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
                     else
                         currentNearestHazardPos = stageHazards[i].transform.position;
 
-                    float dist = Vector3.Distance(currentNearestHazardPos, playerPosition.position);
+                    float dist = Vector3.Distance(currentNearestHazardPos, playerTransform.position);
 
                     // Strict comparison, so on equal distances the hazard checked first is kept.
                     if (min > dist) {
@@ -435,9 +435,9 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
     /// Each flag turns a repeat request for the same hazard into a no-op, so a bank is loaded once.
     /// Any call, even for an unlisted id, marks banks as needing an unload.
     /// </summary>
-    public void LoadHazardsSB(HazardIDS _hazardType) {
-        _active = true;
-        switch (_hazardType) {
+    public void LoadHazardsSB(HazardIDS _hazardID) {
+        _banksRequested = true;
+        switch (_hazardID) {
             case HazardIDS.Saw1:
                 if (!sawSB) {
                     sawSB = true;
@@ -519,8 +519,8 @@ public class HazardsManager : MonoBehaviour, IPrivateSerliazedClass<SerializedDa
     /// that the next request loads its bank again.
     /// </summary>
     void UnloadBank() {
-        if (_active) {
-            _active = false;
+        if (_banksRequested) {
+            _banksRequested = false;
             if (sawSB) {
                 AkBankManager.UnloadBank("gp_hazard_saw");
             }

@@ -17,13 +17,13 @@ public class UI_HazardIndicatorController : MonoBehaviour
     float arrowMinDistance;
     float maxRadius;
 
-    public void Initialize(UFE _ufe, HazardScript _hazard, float _camxMax, float _limitX, float _camyMax, float _limitY, float _minDistance, float _maxDistance, float _arrowMinDistance, float _maxRadius)
+    public void Initialize(UFE _ufe, HazardScript _hazard, float _camxMax, float _limitXOffset, float _camyMax, float _limitYOffset, float _minDistance, float _maxDistance, float _arrowMinDistance, float _maxRadius)
     {
         ufe = _ufe;
         hazard = _hazard;
         // Half the screen, less the offset, in viewport units from the centre.
-        limitX = _camxMax / 2f - _limitX;
-        limitY = _camyMax / 2f - _limitY;
+        limitX = _camxMax / 2f - _limitXOffset;
+        limitY = _camyMax / 2f - _limitYOffset;
         maxDistance = _maxDistance;
         arrowMinDistance = _arrowMinDistance;
         maxRadius = _maxRadius;
