@@ -86,7 +86,7 @@ public class ChangeSkinHelper : MonoBehaviour
             for (int j = 0; j < skinMeshs[i].materials.Length; j++)
             {
                 // Renderer.materials hands back this renderer's own material instances, so
-                // recolouring never touches the shared asset used by other vehicles.
+                // recolouring never touches the shared asset used by other characters.
                 tempProceduralMaterial = skinMeshs[i].materials[j] as ProceduralMaterial;
                 if (tempProceduralMaterial != null && tempProceduralMaterial.HasProceduralProperty(altPropertyName))
                 {

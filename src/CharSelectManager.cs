@@ -105,7 +105,7 @@ public class CharSelectManager : NavegationManager
 		colorIndex[1] = -1;
 		
 		FlowControl.Instance.selectedAltColor[0] = colorIndex[0];
-		FlowControl.Instance.selectedAltColor[1] = colorIndex[0];
+		FlowControl.Instance.selectedAltColor[1] = colorIndex[1];
 		
 		ChangeSkin(0, 0);
 		ChangeSkin(0, 1);
@@ -1501,11 +1501,11 @@ public class CharSelectManager : NavegationManager
 
 		if (isLocal)
 		{
-			CharChooseMessage charMsg = new CharChooseMessage();
-			charMsg.choosing = true;
-			charMsg.player = player;
+			CharChooseMessage chooseMsg = new CharChooseMessage();
+			chooseMsg.choosing = true;
+			chooseMsg.player = player;
 
-			NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.CharChoose, charMsg);
+			NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.CharChoose, chooseMsg);
 		}
 
 		Fire_SelectButton(player, navigationIndex[player], charSelectSelectables[navigationIndex[player]]);
@@ -1541,11 +1541,11 @@ public class CharSelectManager : NavegationManager
 
 		if (isLocal)
 		{
-			CharChooseMessage charMsg = new CharChooseMessage();
-			charMsg.choosing = false;
-			charMsg.player = player;
+			CharChooseMessage chooseMsg = new CharChooseMessage();
+			chooseMsg.choosing = false;
+			chooseMsg.player = player;
 
-			NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.CharChoose, charMsg);
+			NetworkingClientMessageController.Instance.SendCustomNetworkMessage(CustomNetworkMessageTypes.CharChoose, chooseMsg);
 		}
 
 		Fire_DeselectButton(player, navigationIndex[player]);

@@ -133,20 +133,20 @@ public class UI_CharSelectItem : MonoBehaviour
 			{
 				// In versus modes the tile keeps its highlight while any player icon on it is
 				// still shown.
-				bool _anim = false;
+				bool _iconShown = false;
 				if(FlowControl.instance.gameMode == GameModeType.Multiplayer_LocalVersus ||FlowControl.instance.gameMode == GameModeType.Multiplayer_OnlineNormal || FlowControl.instance.gameMode == GameModeType.Multiplayer_OnlineRanked)
 				{
 					for (int i = 0; i < playerIconObject.Length; i++) 
 					{
 						if(playerIconObject[i].activeSelf)
 						{
-							_anim = true;
+							_iconShown = true;
 							break;
 						}
 					}
 				}
 
-				if(!_anim)
+				if(!_iconShown)
 				{
 					if(isLocked)
 						OnBlock();

@@ -145,25 +145,25 @@ public class UI_CharSelectScreen : MonoBehaviour
 			difficultyContainerStoryMode.SetActive(!FlowControl.instance.hardcoreMode);
 		}
 
-		string _str = string.Empty;
+		string _difficultyText = string.Empty;
 		// Levels other than Easy, Normal and Hard leave the label empty.
 		switch (difficulty) 
 		{
 		case AIDifficultyLevel.Easy:
-			_str = lang.UIGetRow(easy)._TEXT;
+			_difficultyText = lang.UIGetRow(easy)._TEXT;
 			 break;
 		case AIDifficultyLevel.Normal:
-			 _str = lang.UIGetRow(medium)._TEXT;
+			 _difficultyText = lang.UIGetRow(medium)._TEXT;
 			 break;
 		case AIDifficultyLevel.Hard:
-			 _str = lang.UIGetRow(hard)._TEXT;
+			 _difficultyText = lang.UIGetRow(hard)._TEXT;
 			 break;
 		}
 
 		if(FlowControl.instance.gameMode == GameModeType.SinglePlayer_IA)
-			difficultyLabel.text = _str;
+			difficultyLabel.text = _difficultyText;
 		else if(FlowControl.instance.gameMode == GameModeType.SinglePlayer_StoryMode)
-			difficultyLabelStoryMode.text = _str;
+			difficultyLabelStoryMode.text = _difficultyText;
 	}
 
 	void ObtainCharStats (int _player, GutsCharacterInfo _charInfo, int _index)
@@ -293,19 +293,19 @@ public class UI_CharSelectScreen : MonoBehaviour
 	{
 		// The four limb multipliers are averaged, for example (2+2+1+1)/4 = 1.5, then checked
 		// against the A, B and C thresholds in that order.
-		float _n = (_charInfo.gutsMultiplierArmRight + _charInfo.gutsMultiplierArmLeft + _charInfo.gutsMultiplierLegRight + _charInfo.gutsMultiplierLegLeft) / 4;
+		float _average = (_charInfo.gutsMultiplierArmRight + _charInfo.gutsMultiplierArmLeft + _charInfo.gutsMultiplierLegRight + _charInfo.gutsMultiplierLegLeft) / 4;
 
 		float ARank = Google2u.G2U_Data_Rating.Instance.GetRow("A")._Multiplier_Threshold; 
 		float BRank = Google2u.G2U_Data_Rating.Instance.GetRow("B")._Multiplier_Threshold; 
 		float CRank = Google2u.G2U_Data_Rating.Instance.GetRow("C")._Multiplier_Threshold; 
 
-		if(_n >= ARank)
+		if(_average >= ARank)
 			return Rating.A;
 
-		else if(_n >= BRank)
+		else if(_average >= BRank)
 			return Rating.B;
 
-		else if(_n >= CRank)
+		else if(_average >= CRank)
 			return Rating.C;
 
 		// An average below every threshold still returns C.
@@ -664,8 +664,8 @@ public class UI_CharSelectScreen : MonoBehaviour
         timerDown = false;
         if(FlowControl.instance.gameMode == GameModeType.Multiplayer_OnlineNormal || FlowControl.instance.gameMode == GameModeType.Multiplayer_OnlineRanked)
         {
-            bool _b = charSelectManager.CheckSelection();
-            Debug.Log("Player caused timeout = " + _b);
+            bool _playerCaused = charSelectManager.CheckSelection();
+            Debug.Log("Player caused timeout = " + _playerCaused);
         }
 
     }
