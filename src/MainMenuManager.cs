@@ -50,7 +50,7 @@ public class MainMenuManager : NavegationManager
     public event ExitPopupHandler OnCloseAllSubMenus;
 
     public delegate void MainMenuInputEvents(int navigationIndex, MainMenuSelectables[] _list);
-    public delegate void MainMenuInputSelectedEvents(int navigationIndex, MainMenuSelectables menuType);
+    public delegate void MainMenuInputSelectedEvents(int navigationIndex, MainMenuSelectables _selectable);
     public delegate void SubMenuInputEvents(int _index, MenuType _menuType);
     public delegate void MainMenuUIEvent(string _id);
     public delegate void ExitPopupHandler();
@@ -324,11 +324,11 @@ public class MainMenuManager : NavegationManager
     /// <summary>
     /// Maps an entry to a localisation id. Kinds not listed send an empty id.
     /// </summary>
-    void SetDescriptions(MainMenuSelectables _desc)
+    void SetDescriptions(MainMenuSelectables _selectable)
     {
         string selDesc = string.Empty;
 
-        switch (_desc)
+        switch (_selectable)
         {
             case MainMenuSelectables.Online:
                 selDesc = "subt_online";
@@ -900,11 +900,11 @@ public class MainMenuManager : NavegationManager
         }
     }
 
-    public void Fire_SelectButton(int _index, MainMenuSelectables menuType)
+    public void Fire_SelectButton(int _index, MainMenuSelectables _selectable)
     {
         if (OnSelectButton != null)
         {
-            OnSelectButton(_index, menuType);
+            OnSelectButton(_index, _selectable);
         }
     }
 

@@ -15,19 +15,19 @@ public class SpinOffManager : NavegationManager
 	public GutsInApp[] inappItems;
 	private bool selected = false;
 	private LanguageManager lang;
-	public delegate void MainMenuInputEvents(int navigationIndex);
-	public event MainMenuInputEvents OnChangeSelected;
-	public event MainMenuInputEvents OnChangeSelectedLocked;
-	public event MainMenuInputEvents OnSelectButton;
-	public event MainMenuInputEvents OnEnterScreen;
-	public event MainMenuInputEvents OnEnterScreenLocked;
-	public event MainMenuInputEvents OnExitScreen;
-	public event MainMenuInputEvents OnExitScreenLocked;
-	public event MainMenuInputEvents OnBuy;
-	public event MainMenuInputEvents OnBuyFailed;
+	public delegate void SpinOffInputEvents(int navigationIndex);
+	public event SpinOffInputEvents OnChangeSelected;
+	public event SpinOffInputEvents OnChangeSelectedLocked;
+	public event SpinOffInputEvents OnSelectButton;
+	public event SpinOffInputEvents OnEnterScreen;
+	public event SpinOffInputEvents OnEnterScreenLocked;
+	public event SpinOffInputEvents OnExitScreen;
+	public event SpinOffInputEvents OnExitScreenLocked;
+	public event SpinOffInputEvents OnBuy;
+	public event SpinOffInputEvents OnBuyFailed;
 
-	public delegate void MainMenuUIEvent(string _id);
-	public event MainMenuUIEvent OnDescriptionChange;
+	public delegate void SpinOffUIEvent(string _id);
+	public event SpinOffUIEvent OnDescriptionChange;
 
 
     // Use this for initialization

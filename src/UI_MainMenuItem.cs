@@ -142,50 +142,50 @@ public class UI_MainMenuItem : MonoBehaviour
 		{
 			this.contentLabel = base.GetComponentInChildren<UILabel>();
 		}
-		string scriptName;
+		string captionKey;
 		switch (_menu)
 		{
 		case MainMenuSelectables.Online:
-			scriptName = "btn_online";
+			captionKey = "btn_online";
 			break;
 		case MainMenuSelectables.Versus:
-			scriptName = "btn_local";
+			captionKey = "btn_local";
 			break;
 		case MainMenuSelectables.Story:
-			scriptName = "btn_story";
+			captionKey = "btn_story";
 			break;
 		case MainMenuSelectables.GutsWarmUp:
-			scriptName = "btn_warm";
+			captionKey = "btn_warm";
 			break;
 		case MainMenuSelectables.Vip:
-			scriptName = "btn_vip";
+			captionKey = "btn_vip";
 			break;
 		case MainMenuSelectables.SoloShow:
-			scriptName = "btn_solo";
+			captionKey = "btn_solo";
 			break;
 		case MainMenuSelectables.Exit:
-			scriptName = "btn_exit";
+			captionKey = "btn_exit";
 			break;
 		case MainMenuSelectables.Options:
-			scriptName = "btn_options";
+			captionKey = "btn_options";
 			break;
 		case MainMenuSelectables.SpinOff:
-			scriptName = "btn_spin";
+			captionKey = "btn_spin";
 			break;
 		case MainMenuSelectables.HowToPlay:
-			scriptName = "btn_howtoplay";
+			captionKey = "btn_howtoplay";
 			break;
 		case MainMenuSelectables.Tutorial:
-			scriptName = "btn_tuto";
+			captionKey = "btn_tuto";
 			break;
 		default:
-			scriptName = string.Empty;
+			captionKey = string.Empty;
 			break;
 		}
 		// Menus with no caption key keep their label text unchanged.
-		if (this.contentLabel != null && !string.IsNullOrEmpty(scriptName))
+		if (this.contentLabel != null && !string.IsNullOrEmpty(captionKey))
 		{
-			this.contentLabel.text = this.lang.UIGetRow(scriptName)._TEXT;
+			this.contentLabel.text = this.lang.UIGetRow(captionKey)._TEXT;
 		}
 	}
 

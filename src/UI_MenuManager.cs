@@ -244,9 +244,9 @@ public class UI_MenuManager : MonoBehaviour
 
 	private void DisableDescriptions(int _index)
 	{
-		// The bool cast is Unity's destroyed-object check, which avoids touching a container
-		// already destroyed during teardown.
-		if ((bool)descriptionContainer && descriptionContainer.activeSelf)
+		// Testing the container as a bool is Unity's destroyed-object check, which avoids touching
+		// a container already destroyed during teardown.
+		if (descriptionContainer && descriptionContainer.activeSelf)
 		{
 			descriptionContainer.SetActive(false);
 		}
