@@ -111,7 +111,7 @@ public class GutsAnalytics : MonoBehaviour
     StageSelectManager stageSelectManager;
     TutorialManager tutorialManager;
 
-    float timeRemaining;
+    float bleedingTime;
     bool endGame;
 
     bool isFirstFight = true;
@@ -129,7 +129,7 @@ public class GutsAnalytics : MonoBehaviour
     /// </summary>
     public void SignEvents()
     {
-        UnsignedEvents();
+        UnsignEvents();
 
         ufe = FindObjectOfType<UFE>();
         mainMenuManager = FindObjectOfType<MainMenuManager>();
@@ -185,7 +185,7 @@ public class GutsAnalytics : MonoBehaviour
     /// This only detaches from the references stored by the last SignEvents call. Managers found
     /// after that call are not affected.
     /// </summary>
-    public void UnsignedEvents()
+    public void UnsignEvents()
     {
         //Global
         if (ufe != null)
@@ -651,7 +651,7 @@ public class GutsAnalytics : MonoBehaviour
         // The per-second blood is added once, when the fight is sent. For example, 2 dismembers at
         // a timer of 15 s give 15 * 2 * 3 = 90.
         bloodLost += (int)bloodPerSeconds;
-        SendSimpleInfo((int)bloodLost, "bloodSpilled");
+        SendSimpleInfo(bloodLost, "bloodSpilled");
         ResetValues();
 
     }
@@ -969,9 +969,9 @@ public class GutsAnalytics : MonoBehaviour
     void Update()
     {
         if(dismembersTotal > 0 && !endGame) {
-            timeRemaining += Time.deltaTime;
-            float seconds = Mathf.Floor(timeRemaining);
-            bloodPerSeconds = (seconds *1* dismembersTotal * hitPerSecondBloodValue);
+            bleedingTime += Time.deltaTime;
+            float seconds = Mathf.Floor(bleedingTime);
+            bloodPerSeconds = (seconds * dismembersTotal * hitPerSecondBloodValue);
         }
     }
 
@@ -983,7 +983,7 @@ public class GutsAnalytics : MonoBehaviour
     {
         bloodLost = 0;
         bloodPerSeconds = 0;
-        timeRemaining = 0;
+        bleedingTime = 0;
         dismembersTotal = 0;
         dismemberLeftArm = 0;
         dismemberLeftLeg = 0;

@@ -250,7 +250,7 @@ public class UI_StageSelectScreen : MonoBehaviour {
 	/// after a 2 second delay; Invoke calls the method by name, so renaming SortStageP1 or
 	/// SortStageP2 breaks it.
 	/// </summary>
-	public void OpenSortStage(int _value1, int _value2, bool _isP1Choosed, int _presset1, int _presset2,bool _enableInterventionP1,bool _enableInterventionP2){
+	public void OpenSortStage(int _stage1, int _stage2, bool _isP1Choosed, int _presset1, int _presset2,bool _enableInterventionP1,bool _enableInterventionP2){
 		sortingStage = true;
 		sortStageAGO.SetActive(true);
 		sortStageAnim.SetTrigger(a_Open);
@@ -276,11 +276,11 @@ public class UI_StageSelectScreen : MonoBehaviour {
 			_inter[1] = lang.UIGetRow(off)._TEXT;
 		}
 
-		stagesSprites[0].spriteName = GetStageSprite(_value1);
+		stagesSprites[0].spriteName = GetStageSprite(_stage1);
 		stagesPressets[0].text = lang.UIGetRow(s_hazards)._TEXT + " " + lang.UIGetRow(GetStagePressetText(_presset1))._TEXT;
 		stagesIntervention[0].text = lang.UIGetRow(s_intervention)._TEXT + " " + _inter[0];
 
-		stagesSprites[1].spriteName = GetStageSprite(_value2);
+		stagesSprites[1].spriteName = GetStageSprite(_stage2);
 		stagesPressets[1].text = lang.UIGetRow(s_hazards)._TEXT + " " + lang.UIGetRow(GetStagePressetText(_presset2))._TEXT;
 		stagesIntervention[1].text = lang.UIGetRow(s_intervention)._TEXT + " " + _inter[1];
 		
@@ -383,14 +383,11 @@ public class UI_StageSelectScreen : MonoBehaviour {
 		_hazards = int.Parse(Google2u.StagesPanel.Instance.GetRow(_actualStage + "_" + _index)._HAZARDS);
 		_objects = int.Parse(Google2u.StagesPanel.Instance.GetRow(_actualStage + "_" + _index)._OBJECTS);      
       
-        int _value;
         // With intervention enabled the preset's own text is shown, otherwise presetsText[2] is
         // always shown.
         if (stageSelectManager.enableIntervention){
-			_value = _index;
 			presetsText[_index].SetActive(true);
         }else{
-			_value = _index;
 			presetsText[2].SetActive(true);      
         }
 		infoPanelAnim.SetInteger(a_hazard, _hazards);

@@ -16,9 +16,7 @@ namespace Google2u
             
             // Throws NullReferenceException when __TEXT is null; leading and trailing whitespace
             // from the exported cell is stripped once here.
-            var tmp_TEXT = __TEXT.Trim();
-            
-            _TEXT = tmp_TEXT;
+            _TEXT = __TEXT.Trim();
         }
         
         public int Length

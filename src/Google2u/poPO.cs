@@ -103,7 +103,7 @@ namespace Google2u
 		    // Enum.Parse throws ArgumentException for a null, empty or unknown name, which is
 		    // logged and null returned; a null name throws ArgumentNullException, which is not
 		    // caught here.
-		    row = (IGoogle2uRow)Rows[(int)System.Enum.Parse(  typeof(rowIds), in_RowString) ];
+		    row = Rows[(int)System.Enum.Parse(  typeof(rowIds), in_RowString) ];
 		  }
 		  catch( System.ArgumentException )
 		  {
@@ -118,7 +118,7 @@ namespace Google2u
 		  try
 		  {
 		    // Only KeyNotFoundException is caught; the result is null if the lookup fails.
-		    row = (IGoogle2uRow)Rows[(int)in_RowID];
+		    row = Rows[(int)in_RowID];
 		  }
 		  catch( System.Collections.Generic.KeyNotFoundException error )
 		  {
